@@ -1,0 +1,9 @@
+namespace com.PelraVo.Controls
+{
+    public enum SwitchType
+    {
+        Ellipse,
+        Quadrilateral,
+        Line
+    }
+}

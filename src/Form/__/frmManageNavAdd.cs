@@ -1,0 +1,870 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+using com.PelraVo;
+using com.PelraVo.Common;
+
+namespace DraveVik
+{
+    public partial class frmManageNavAdd : Form
+    {
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void HighlightNextMatch(object c, EventArgs e)
+        {
+            try
+            {
+
+                if (this.SearchBox.Text.Trim() != "" && this.ContentEditor.Text.Length > 0)
+                {
+                    LastSelectedIndex = this.ContentEditor.Text.IndexOf(this.SearchBox.Text, LastSelectedIndex);
+
+                    if (LastSelectedIndex == -1)
+                    {
+                        LastSelectedIndex = 0;
+                    }
+                    else
+                    {
+                        this.ContentEditor.Select(LastSelectedIndex, this.SearchBox.Text.Length);
+                        this.ContentEditor.SelectionColor = Color.Purple;
+                        LastSelectedIndex = LastSelectedIndex + this.SearchBox.Text.Length;
+                    }
+                }
+            }
+            catch (System.Exception ex)
+            {
+                TMsgBox.showError(ex.Message);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void ResetSearchPosition(object c, EventArgs e)
+        {
+            //重头查找
+            LastSelectedIndex = 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void MarkDirtyAndCloseOnSave(object c, EventArgs e)
+        {
+
+
+            IsContentChanged = true;
+            IsTextChanged = true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void MarkDirtyAndCloseOnSaveAlt(object c, EventArgs e)
+        {
+
+
+            IsContentChanged = true;
+            IsTextChanged = true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void MarkDirtyOnEdit(object c, EventArgs e)
+        {
+
+
+            IsContentChanged = true;
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void MarkDirtyOnInput(object c, EventArgs e)
+        {
+
+
+            IsContentChanged = true;
+        }
+
+        //关闭
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void ConfirmSaveOnClosing(object c, FormClosingEventArgs e)
+        {
+            if (IsInitialized)
+            {
+                //不做任何处理
+                e.Cancel = false;
+                return;
+            }
+
+            if (IsContentChanged)
+            {
+                bool isEdit = this.TitleBox.Text.Trim() != "" || this.ContentEditor.Text.Trim() != "";
+
+                if (IsNew && !isEdit)
+                {
+                    e.Cancel = false;
+                    return;
+                }
+                DialogResult ds = TMsgBox.showAskYesNoCancelTip("是否保存当前数据？？");
+
+                if (ds == DialogResult.Yes)
+                {
+                    try
+                    {
+                        if (this.TitleBox.Text.Trim() == "" || this.CategoryBox.Text.Trim() == "")
+                        {
+                            TMsgBox.showMsg("亲，请把标题及类别填完整再保存哦。");
+                            e.Cancel = true;
+                            return;
+                        }
+                        if (this.ContentEditor.Rtf.Trim() == "" || this.ContentEditor.Text.Trim() == "")
+                        {
+                            TMsgBox.showMsg("笔记正文不能为空。");
+                            e.Cancel = true;
+                            return;
+                        }
+                        Model.Memo memo = new Model.Memo();
+                        using (MemoryStream ms = new MemoryStream())
+                        {
+                            if (this.ContentEditor.Text.Length < 1000000)
+                            {
+                                if (this.TextModeCheck.Checked)
+                                {
+                                    //存储textbox的内容
+                                    memo.memoisText = 1;
+                                    this.ContentEditor.SaveFile(ms, RichTextBoxStreamType.PlainText);
+                                }
+                                else
+                                {
+                                    memo.memoisText = 0;
+                                    this.ContentEditor.SaveFile(ms, RichTextBoxStreamType.RichText);
+                                }
+                            }
+                            else
+                            {
+                                //存储textbox的内容
+                                if (this.TextModeCheck.Checked)
+                                {
+                                    memo.memoisText = 1;
+                                    this.ContentEditor.SaveFile(ms, RichTextBoxStreamType.PlainText);
+                                }
+                                else
+                                {
+                                    if (TMsgBox.showAskTip("笔记字数越多，打开笔记时速度越慢，是否存成文本。") == DialogResult.Yes)
+                                    {
+                                        memo.memoisText = 1;
+                                        this.ContentEditor.SaveFile(ms, RichTextBoxStreamType.PlainText);
+                                    }
+                                    else
+                                    {
+                                        memo.memoisText = 0;
+                                        this.ContentEditor.SaveFile(ms, RichTextBoxStreamType.RichText);
+                                    }
+                                }
+                            }
+                            byte[] byBuffer = ms.ToArray();
+                            memo.memocontent = byBuffer;
+                        }//end using (MemoryStream ms = new MemoryStream())
+                        memo.memodate = TDate.getNowDate();
+                        memo.memoTitle = TUtil.ReplaceSQLSpecialChar(this.TitleBox.Text.Trim());
+                        memo.memoUpdateDate = TDate.getNowDateTime();
+                        memo.memocata = TUtil.ReplaceSQLSpecialChar(this.CategoryBox.Text.Trim());
+                        if (IsNew)
+                        {
+                            //是新增的
+                            memo.memoUserName = currentUser.username;
+                            memo.memoguid = Guid.NewGuid().ToString();
+
+                            int intResult = memo.Add();
+                            if (intResult > 0)
+                            {
+                                IsNew = false;
+                                if (IsTextChanged)
+                                {
+                                    //保存之后，关闭窗体
+                                    this.DialogResult = DialogResult.OK;
+                                }
+                            }
+                        }
+                        else
+                        {
+                            if (this.MemoGuid != "")
+                            {
+                                //是更新的
+                                memo.memoguid = this.MemoGuid;
+
+                                int intResult = memo.Update();
+                                if (intResult > 0)
+                                {
+                                    //保存之后，关闭窗体
+                                    if (IsTextChanged)
+                                    {
+                                        this.DialogResult = DialogResult.OK;
+                                    }
+                                }
+
+                                //修改缓冲区
+                                if (this.CurrentMemo != null)
+                                {
+                                    this.CurrentMemo = null;
+                                }
+
+                            }
+                            else
+                            {
+                                //是新增的
+                                memo.memoUserName = currentUser.username;
+                                memo.memoguid = Guid.NewGuid().ToString();
+
+                                int intResult = memo.Add();
+                                if (intResult > 0)
+                                {
+                                    IsNew = false;
+                                    if (IsTextChanged)
+                                    {
+                                        //保存之后，关闭窗体
+                                        this.DialogResult = DialogResult.OK;
+                                    }
+                                }
+                            }
+                        }
+                    }//end try
+                    catch (Exception ex)
+                    {
+                        e.Cancel = true;
+                        TMsgBox.showError(ex.Message);
+                    }
+                }
+                else
+                {
+                    if (ds == DialogResult.No)
+                    {
+                        //不保存。直接退出
+                        //修改缓冲区
+                        if (this.CurrentMemo != null)
+                        {
+                            this.CurrentMemo = null;
+                        }
+
+                        e.Cancel = false;
+                        return;
+                    }
+                    else
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
+                
+                }
+            }
+            else
+            {
+                this.DialogResult = ConfirmResult;
+                e.Cancel = false;
+            }
+        }
+
+        //记事时间
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void InsertDateTime(object c,EventArgs e)
+        {
+            try
+            {
+                if (this.ContentEditor.SelectionLength > 0)
+                {
+                    //有选中的，到选中的尾部。再插入
+                    this.ContentEditor.SelectionStart = this.ContentEditor.SelectionStart + this.ContentEditor.SelectionLength;
+                }
+                //插入时间
+                this.ContentEditor.SelectedText = TDate.getNowDateTime();
+            }
+            catch (System.Exception ex)
+            {
+                TMsgBox.showError(ex.Message);
+            }
+        }
+
+        //editText查找
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void HighlightNextFindMatch(object c, EventArgs e)
+        {
+            try
+            {
+                if (this.txtFindKey.Text.Trim() != "" && this.ContentEditor.Text.Length > 0)
+                {
+                    LastSelectedIndex = this.ContentEditor.Text.IndexOf(this.txtFindKey.Text, LastSelectedIndex);
+
+                    if (LastSelectedIndex == -1)
+                    {
+                        LastSelectedIndex = 0;
+                    }
+                    else
+                    {
+                        this.ContentEditor.Select(LastSelectedIndex, this.txtFindKey.Text.Length);
+                        this.ContentEditor.SelectionColor = Color.Purple;
+                        LastSelectedIndex = LastSelectedIndex + this.txtFindKey.Text.Length;
+                    }
+                }
+            }
+            catch (System.Exception ex)
+            {
+                TMsgBox.showError(ex.Message);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void OnSplitterMoved(object c, SplitterEventArgs e)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void ToggleSidePanel2(object c, EventArgs e)
+        {
+            if (this.WindowState == FormWindowState.Maximized)
+            {
+                //大屏正常处理
+                if (this.MainSplit.Panel1Collapsed)
+                {
+                    this.MainSplit.Panel1Collapsed = false;
+                    this.ButtonPanel.Location = new Point(this.Width - this.MainSplit.Panel1.Width - 4 - 85, this.ButtonPanel.Location.Y);
+                }
+                else
+                {
+                    this.MainSplit.Panel1Collapsed = true;
+                    this.ButtonPanel.Location = new Point(this.Width - 85, this.ButtonPanel.Location.Y);
+                }
+            }
+            else if (this.MainSplit.Panel1Collapsed)
+            {
+                this.MainSplit.Panel1Collapsed = false;
+                this.ButtonPanel.Location = new Point(this.Width - this.MainSplit.Panel1.Width - 4 - 85, this.ButtonPanel.Location.Y);
+            }
+            else
+            {
+                this.MainSplit.Panel1Collapsed = true;
+                this.ButtonPanel.Location = new Point(this.Width - 85, this.ButtonPanel.Location.Y);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void SelectChapterFromList(object c, MouseEventArgs e)
+        {
+            try
+            {
+                if (this.ChapterList.Items.Count > 0 && this.ChapterList.SelectedIndex >= 0 && this.ContentEditor.Text.Length > 0)
+                {
+                    int index = 0;
+                    index = this.ContentEditor.Text.IndexOf(this.ChapterList.Items[this.ChapterList.SelectedIndex].ToString().Trim(), index);
+
+                    if (index == -1)
+                    {
+                        index = 0;
+                    }
+                    else
+                    {
+                        this.ContentEditor.Select(index, this.ChapterList.Items[this.ChapterList.SelectedIndex].ToString().Length);
+                        this.ContentEditor.Focus();
+
+                        //滚动到当前文本
+                        this.ContentEditor.ScrollToCaret();
+                    }
+                }
+            }
+            catch (System.Exception ex)
+            {
+                TMsgBox.showError(ex.Message);
+            }
+        }
+
+        //插入时间
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void InsertTimestampBookmark(object c, EventArgs e)
+        {
+            try
+            {
+                if (this.ContentEditor.SelectionLength > 0)
+                {
+                    //有选中的，到选中的尾部。再插入
+                    this.ContentEditor.SelectionStart = this.ContentEditor.SelectionStart + this.ContentEditor.SelectionLength;
+                }
+                //插入时间
+                if (this.BookmarkList.Items.Count <= 0)
+                {
+                    //没有
+                    this.ContentEditor.SelectedText = "[" + TDate.getNowDateTime();
+                    this.BookmarkList.Items.Add("[" + TDate.getNowDateTime());
+                }
+                else
+                {
+                    string strp = "[" + TDate.getNowDateTime();
+                    this.BookmarkList.Items.Insert(0, strp);
+                    this.ContentEditor.SelectedText = strp;
+                }
+            }
+            catch (System.Exception ex)
+            {
+                TMsgBox.showError(ex.Message);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void SelectBookmarkFromList(object c, MouseEventArgs e)
+        {
+            try
+            {
+                if (this.BookmarkList.Items.Count > 0 && this.BookmarkList.SelectedIndex >= 0 && this.ContentEditor.Text.Length > 0)
+                {
+                    int index = 0;
+                    index = this.ContentEditor.Text.IndexOf(this.BookmarkList.Items[this.BookmarkList.SelectedIndex].ToString().Trim(), index);
+
+                    if (index == -1)
+                    {
+                        index = 0;
+                    }
+                    else
+                    {
+                        this.ContentEditor.Select(index, this.BookmarkList.Items[this.BookmarkList.SelectedIndex].ToString().Length);
+                        this.ContentEditor.Focus();
+
+                        //滚动到当前文本
+                        this.ContentEditor.ScrollToCaret();
+                    }
+                }
+            }
+            catch (System.Exception ex)
+            {
+                TMsgBox.showError(ex.Message);
+            }
+        }
+
+        //刷新选择栏
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void RefreshBookmarksAndChapters(object c, EventArgs e)
+        {
+            try
+            {
+                this.BookmarkList.Items.Clear();
+                this.ChapterList.Items.Clear();
+                if (this.ContentEditor.Text.Length > 0)
+                {
+                    ReadBookMarkAndChapter(this.ContentEditor.Text);
+                }
+            }
+            catch (System.Exception ex)
+            {
+                TMsgBox.showError(ex.Message);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void OnEditorPaint(object c, PaintEventArgs e)
+        {
+        }
+
+        //自动行
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void ScrollEditorByVisibleLines(object c, EventArgs e)
+        {
+            try
+            {
+                int firstindex = this.ContentEditor.GetCharIndexFromPosition(new System.Drawing.Point(1, 1));
+                int lastIndex = this.ContentEditor.GetCharIndexFromPosition(new System.Drawing.Point(this.ContentEditor.Width - 1, this.ContentEditor.Height - 1));
+
+                int int15Rows = 0;
+                if (lastIndex < this.ContentEditor.Text.Length - 1)
+                {
+                    int15Rows = this.ContentEditor.GetLineFromCharIndex(lastIndex) - this.ContentEditor.GetLineFromCharIndex(firstindex);
+
+                }
+
+                SendMessage(this.ContentEditor.Handle, 182, 0, int15Rows);
+            }
+            catch (System.Exception ex)
+            {
+                TMsgBox.showError(ex.Message);
+            }
+        }
+
+        //向上自动行
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void ScrollEditorByPageLines(object c, EventArgs e)
+        {
+            try
+            {
+                int firstindex = this.ContentEditor.GetCharIndexFromPosition(new System.Drawing.Point(1, 1));
+                int lastIndex = this.ContentEditor.GetCharIndexFromPosition(new System.Drawing.Point(this.ContentEditor.Width - 1, this.ContentEditor.Height - 1));
+
+                int int15Rows = 0;
+                if (this.ContentEditor.GetPositionFromCharIndex(lastIndex).Y < this.ContentEditor.Height - this.ContentEditor.SelectionFont.Height)
+                {
+                    int jz = this.ContentEditor.Height - this.ContentEditor.GetPositionFromCharIndex(lastIndex).Y;
+                    jz = jz / this.ContentEditor.SelectionFont.Height - 1;
+                    int15Rows = this.ContentEditor.GetLineFromCharIndex(firstindex) - this.ContentEditor.GetLineFromCharIndex(lastIndex) - jz;
+
+                }
+                else
+                {
+                    int15Rows = this.ContentEditor.GetLineFromCharIndex(firstindex) - this.ContentEditor.GetLineFromCharIndex(lastIndex);
+
+                }
+
+                SendMessage(this.ContentEditor.Handle, 182, 0, int15Rows);
+            }
+            catch (System.Exception ex)
+            {
+                TMsgBox.showError(ex.Message);
+            }
+        }
+
+        //滚到下
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void MoveCaretToEnd(object c, EventArgs e)
+        {
+            this.ContentEditor.Focus();
+            this.ContentEditor.Select(this.ContentEditor.TextLength, 0);
+
+            this.ContentEditor.ScrollToCaret();
+        }
+
+        //滚到上
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void MoveCaretToStart(object c, EventArgs e)
+        {
+            this.ContentEditor.Focus();
+            this.ContentEditor.Select(0, 0);
+
+            this.ContentEditor.ScrollToCaret();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void OnEditorGotFocus(object c, EventArgs e)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void ApplyPresetThemeOne(object c, EventArgs e)
+        {
+            this.ContentEditor.BackColor = ReadPrevButton.BackColor;
+            this.ContentEditor.ForeColor = ReadPrevButton.ForeColor;
+            
+            //保存前景色及背景色
+            ConfigFile.ReadBackColor = ReadPrevButton.BackColor.ToArgb().ToString();
+            ConfigFile.ReadForeColor = ReadPrevButton.ForeColor.ToArgb().ToString();
+            ConfigFile.Save();          
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void ApplyPresetThemeTwo(object c, EventArgs e)
+        {
+            this.ContentEditor.BackColor = ReadNoteButton.BackColor;
+            this.ContentEditor.ForeColor = ReadNoteButton.ForeColor;
+            
+            //保存前景色及背景色
+            ConfigFile.ReadBackColor = ReadNoteButton.BackColor.ToArgb().ToString();
+            ConfigFile.ReadForeColor = ReadNoteButton.ForeColor.ToArgb().ToString();
+            ConfigFile.Save();          
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void ApplyPresetThemeThree(object c, EventArgs e)
+        {
+            this.ContentEditor.BackColor = ReadCopyButton.BackColor;
+            this.ContentEditor.ForeColor = ReadCopyButton.ForeColor;
+            
+            //保存前景色及背景色
+            ConfigFile.ReadBackColor = ReadCopyButton.BackColor.ToArgb().ToString();
+            ConfigFile.ReadForeColor = ReadCopyButton.ForeColor.ToArgb().ToString();
+            ConfigFile.Save();          
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void ApplyPresetThemeFour(object c, EventArgs e)
+        {
+            this.ContentEditor.BackColor = ReadBookmarkButton.BackColor;
+            this.ContentEditor.ForeColor = ReadBookmarkButton.ForeColor;
+            
+            //保存前景色及背景色
+            ConfigFile.ReadBackColor = ReadBookmarkButton.BackColor.ToArgb().ToString();
+            ConfigFile.ReadForeColor = ReadBookmarkButton.ForeColor.ToArgb().ToString();
+            ConfigFile.Save();          
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void ApplyPresetThemeFive(object c, EventArgs e)
+        {
+            this.ContentEditor.BackColor = labPurple.BackColor;
+            this.ContentEditor.ForeColor = labPurple.ForeColor;
+            
+            //保存前景色及背景色
+            ConfigFile.ReadBackColor = labPurple.BackColor.ToArgb().ToString();
+            ConfigFile.ReadForeColor = labPurple.ForeColor.ToArgb().ToString();
+            ConfigFile.Save();          
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void ApplyPresetThemeSix(object c, EventArgs e)
+        {
+            this.ContentEditor.BackColor = ReadZoomInButton.BackColor;
+            this.ContentEditor.ForeColor = ReadZoomInButton.ForeColor;
+            
+            //保存前景色及背景色
+            ConfigFile.ReadBackColor = ReadZoomInButton.BackColor.ToArgb().ToString();
+            ConfigFile.ReadForeColor = ReadZoomInButton.ForeColor.ToArgb().ToString();
+            ConfigFile.Save();          
+        }
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void ApplyPresetThemeSeven(object c, EventArgs e)
+        {
+            this.ContentEditor.BackColor = ReadNextButton.BackColor;
+            this.ContentEditor.ForeColor = ReadNextButton.ForeColor;
+            
+            //保存前景色及背景色
+            ConfigFile.ReadBackColor = ReadNextButton.BackColor.ToArgb().ToString();
+            ConfigFile.ReadForeColor = ReadNextButton.ForeColor.ToArgb().ToString();
+            ConfigFile.Save();          
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void ApplyPresetThemeEight(object c, EventArgs e)
+        {
+            this.ContentEditor.BackColor = ReadSpeakButton.BackColor;
+            this.ContentEditor.ForeColor = ReadSpeakButton.ForeColor;
+            
+            //保存前景色及背景色
+            ConfigFile.ReadBackColor = ReadSpeakButton.BackColor.ToArgb().ToString();
+            ConfigFile.ReadForeColor = ReadSpeakButton.ForeColor.ToArgb().ToString();
+            ConfigFile.Save();          
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void StopDragOnMouseUp(object c, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                this.IsReadOnlyMode = false;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void DragControlOnMouseMove(object c, MouseEventArgs e)
+        {
+            if (this.IsReadOnlyMode)
+            {
+                int dx = e.X - this.DragStartPoint.X;
+                int dy = e.Y - this.DragStartPoint.Y;
+
+                Control ctrl = (Control)c;
+                ctrl.Location = new Point(ctrl.Location.X + dx, ctrl.Location.Y + dy);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void StartControlDrag(object c, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                this.IsReadOnlyMode = true;
+                this.DragStartPoint = new Point(e.X, e.Y);
+            }
+        }
+
+        //设置鼠标提示
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void SetToolTipText(object c, EventArgs e)
+        {
+            this.HintTip.SetToolTip(this.PreviewButton, "清空记事内容");
+        }
+
+
+        //设置字体颜色
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void ChooseForeColor(object c, EventArgs e)
+        {
+            Color col = TDialog.showColorDialog(this.ContentEditor.ForeColor);
+            this.ContentEditor.ForeColor = col;
+
+            //保存前景色及背景色
+            ConfigFile.ReadForeColor = col.ToArgb().ToString();
+            ConfigFile.Save();
+        }
+
+        //设置背景色
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void ChooseBackColor2(object c, EventArgs e)
+        {
+            Color col = TDialog.showColorDialog(this.ContentEditor.BackColor);
+            this.ContentEditor.BackColor = col;
+
+            //保存前景色及背景色
+            ConfigFile.ReadBackColor = col.ToArgb().ToString();
+            ConfigFile.Save();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void HideSearchPanel(object c, EventArgs e)
+        {
+            this.ReadToolPanel.Visible = false;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void ToggleSearchPanels(object c, EventArgs e)
+        {
+            if (this.ReadToolPanel.Visible)
+            {
+                this.ReadToolPanel.Visible = false;
+            }
+            else
+            {
+                this.ReadToolPanel.Visible = true;
+            }
+
+            if (this.ReadPanel.Visible)
+            {
+                this.ReadPanel.Visible = false;
+            }
+            else
+            {
+                this.ReadPanel.Visible = true;
+            } 
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void OpenClickedLink(object c, LinkClickedEventArgs e)
+        {
+            try
+            {
+                Process.Start(e.LinkText);
+            }
+            catch (System.Exception ex)
+            {
+                TMsgBox.showError(ex.Message);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void ChooseEditorFont(object c, EventArgs e)
+        {
+            FontDialog f = new FontDialog();
+            Font ofont = this.ContentEditor.Font;
+            f.Font = ofont;
+            if (f.ShowDialog() == DialogResult.OK)
+            {
+                this.ContentEditor.Font = f.Font;
+            }
+            this.ContentEditor.Focus();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void HideSecondaryPanel(object c, EventArgs e)
+        {
+            this.ReadPanel.Visible = false;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void StopPanelDragOnMouseUp(object c, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                this.IsReadOnlyMode = false;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void DragPanelOnMouseMove(object c, MouseEventArgs e)
+        {
+            if (this.IsReadOnlyMode)
+            {
+                int dx = e.X - this.DragStartPoint.X;
+                int dy = e.Y - this.DragStartPoint.Y;
+
+                Control ctrl = (Control)c;
+                ctrl.Location = new Point(ctrl.Location.X + dx, ctrl.Location.Y + dy);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void StartPanelDrag(object c, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                this.IsReadOnlyMode = true;
+                this.DragStartPoint = new Point(e.X, e.Y);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void ReplaceFindTextInEditor(object c, EventArgs e)
+        {
+            if (this.SearchBox.Text.Trim() == "")
+            {
+                return;
+            }
+            if (this.SearchBox.Text.Trim() == "" && this.ReadSearchBox.Text.Trim() == "")
+            {
+                return;
+            }
+
+            this.ContentEditor.Text = this.ContentEditor.Text.Replace(this.SearchBox.Text.Trim(), this.ReadSearchBox.Text.Trim());
+        }
+
+        //插入表格
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void InsertTableDialog(object c, EventArgs e)
+        {
+            try
+            {
+                frmInsertTableSetDlg dlg = new frmInsertTableSetDlg();
+
+                dlg.richTextBox = this.ContentEditor;
+
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    TRichTextBoxInsertTable insertTabler = new TRichTextBoxInsertTable();
+
+                    //单元格宽度
+                    insertTabler.cellWidth = (int)dlg.numericUpDownCellWidth.Value;
+                    insertTabler.richTextBox = this.ContentEditor;
+
+                    //表格
+                    insertTabler.InsertTable((int)dlg.numericUpDownColumn.Value, (int)dlg.numericUpDownRow.Value, dlg.radioButtonAutoSzie.Checked);
+                }
+            }
+            catch (System.Exception ex)
+            {
+                TMsgBox.showError(ex.Message);
+            }
+        }
+
+        //加粗
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void ToggleBoldSelection(object c, EventArgs e)
+        {
+            Font oldFont = (this.ContentEditor.SelectionFont == null) ? this.ContentEditor.Font : this.ContentEditor.SelectionFont;
+            Font newFont;
+            if (oldFont.Bold)
+                newFont = new Font(oldFont, oldFont.Style & ~FontStyle.Bold);
+            else
+                newFont = new Font(oldFont, oldFont.Style | FontStyle.Bold);
+            this.ContentEditor.SelectionFont = newFont;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void ToggleItalicSelection(object c, EventArgs e)
+        {
+            Font oldFont = (this.ContentEditor.SelectionFont == null) ? this.ContentEditor.Font : this.ContentEditor.SelectionFont;
+            Font newFont;
+            if (oldFont.Italic)
+                newFont = new Font(oldFont, oldFont.Style & ~FontStyle.Italic);
+            else
+                newFont = new Font(oldFont, oldFont.Style | FontStyle.Italic);
+            this.ContentEditor.SelectionFont = newFont;
+            this.ContentEditor.Focus();
+        }
+
+    }
+}
