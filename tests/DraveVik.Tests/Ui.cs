@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DraveVik.Model;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DraveVik.Tests
+{
+    /// <summary>
+    /// Test helper: the database the start creates, private handlers called by name, and Mono's message boxes
+    /// (and any other modal form a test names) answered from a background poll while the handler waits on them.
+    /// </summary>
+    public static class Ui
+    {
+        public static readonly List<string> Messages = new List<string>();
+        public static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+        /// <summary>Called (on the form's thread) for each other modal form that opens; the test closes it.</summary>
+        public static Action<Form> OnDialog;
+        static readonly HashSet<Form> seen = new HashSet<Form>();
+        static readonly System.Threading.Timer poll;
+
+        static Ui()
+        {
+            Program.CreateDatabase();
+            poll = new System.Threading.Timer(_ => Answer(), null, 100, 100);
+        }
+
+        /// <summary>Clears what earlier tests left: messages, answers, dialog handler.</summary>
+        public static void Reset()
+        {
+            lock (Messages) { Messages.Clear(); Answers.Clear(); }
+            OnDialog = null;
+        }
+
+        public static string LastMessage { get { lock (Messages) return Messages.LastOrDefault(); } }
+
+        static void Answer()
+        {
+            Form[] forms;
+            try { forms = Application.OpenForms.Cast<Form>().ToArray(); } catch (InvalidOperationException) { return; }
+            foreach (Form form in forms)
+            {
+                if (!form.Modal || !form.IsHandleCreated || !seen.Add(form)) continue;
+                if (form.GetType().Name == "MessageBoxForm")
+                {
+                    string text = (string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    var buttons = (MessageBoxButtons)form.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    DialogResult result;
+                    lock (Messages)
+                    {
+                        Messages.Add(text);
+                        result = Answers.Count > 0 ? Answers.Dequeue() : buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes;
+                    }
+                    form.BeginInvoke((Action)(() => form.DialogResult = result));
+                }
+                else if (OnDialog != null)
+                {
+                    Action<Form> handler = OnDialog;
+                    form.BeginInvoke((Action)(() => handler(form)));
+                }
+            }
+        }
+
+        /// <summary>Calls a (private) method by name, as the form's event would.</summary>
+        public static object Call(object target, string method, params object[] args)
+        {
+            MethodInfo m = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(x => x.Name == method && x.GetParameters().Length == args.Length);
+            try { return m.Invoke(m.IsStatic ? null : target, args); }
+            catch (TargetInvocationException ex) { throw ex.InnerException; }
+        }
+
+        /// <summary>Calls an event handler (sender, EventArgs.Empty).</summary>
+        public static void Click(object form, string handler)
+        {
+            Call(form, handler, form, EventArgs.Empty);
+        }
+
+        /// <summary>A (private) field by name.</summary>
+        public static T Get<T>(object target, string field)
+        {
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(target);
+            }
+            throw new MissingFieldException(target.GetType().Name, field);
+        }
+
+        /// <summary>A user in the database (type "普通用户" unless given) with the password stored as TUser.UserLogin checks it.</summary>
+        public static TUser User(string name, string password, string type = "普通用户")
+        {
+            new TUser { username = name }.Delete();
+            TUser user = new TUser { username = name, userpswsalt = Guid.NewGuid().ToString("N"), usertype = type, userUpdateDate = "2024-01-01 00:00:00", usermemo = "" };
+            user.userpsw = com.PelraVo.Security.TMd5.MD5(password + user.userpswsalt);
+            user.Add();
+            return TUser.UserInfo(name);
+        }
+
+        /// <summary>Runs a query on the program's database.</summary>
+        public static System.Data.DataTable Query(string sql)
+        {
+            return com.PelraVo.Data.SQLite.TSQLiteDBManager.GetDataTable(TConst.DBConnectString, sql);
+        }
+
+        /// <summary>A fresh folder under the temp directory.</summary>
+        public static string TempDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "dravevik-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+    }
+}
