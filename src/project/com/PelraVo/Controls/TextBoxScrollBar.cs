@@ -11,7 +11,7 @@ namespace com.PelraVo.Controls
     [ToolboxBitmap(typeof(HScrollBar))] //设置工具箱的图标,它是系统图标
     public class TextBoxScrollBar : UserControl
     {
-        private TextBox TextBox__1;//要滚动的文本框
+        protected TextBoxBase TextBox__1;//要滚动的文本框
         private Color wakedColor; //唤醒颜色
         private Color pressedColor; //按下颜色
         private Color enterColor; //进入颜色
@@ -64,7 +64,7 @@ namespace com.PelraVo.Controls
         [DefaultValue(null), Description("要滚动的TextBox"), Category("Appearance"), Browsable(true), Localizable(true)]
         public TextBox TextBox
         {
-            get { return TextBox__1; }
+            get { return TextBox__1 as TextBox; }
             set { TextBox__1 = value; }
         }
         [Category("Appearance"), DefaultValue(null)/*默认值*/

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace com.PelraVo.Controls
+{
+    /// <summary>
+    /// 取消按钮
+    /// </summary>
+    public class TCancelButton : Button
+    {
+    }
+}
