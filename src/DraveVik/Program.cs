@@ -29,12 +29,7 @@ namespace DraveVik
 
             frmUserLogin login = new frmUserLogin();
             login.SetUserInfo(null);
-            if (login.ShowDialog() == DialogResult.OK)
-            {
-                frmManageNav nav = new frmManageNav();
-                nav.SetUserInfo(login.Ouser);
-                Application.Run(nav);
-            }
+            login.ShowDialog();
         }
 
         /// <summary>

@@ -70,7 +70,7 @@ namespace DraveVik
             {
                 if (mUser == null)
                 {
-                    if (File.Exists(TConst.DBPath) == false)
+                    if (File.Exists(TConst.DBFile) == false)
                     {
                         TMsgBox.showMsg("数据库文件不存在！");
                         return;

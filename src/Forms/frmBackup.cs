@@ -6,6 +6,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using com.PelraVo.Common;
+using DraveVik.Model;
 namespace DraveVik
 {
     public class frmBackup : Form

@@ -5,6 +5,7 @@ using com.PelraVo.Common;
 using com.PelraVo.Controls;
 using System.Drawing.Drawing2D;
 using System.Collections;
+using DraveVik.Model;
 
 namespace DraveVik
 {

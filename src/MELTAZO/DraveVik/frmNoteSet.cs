@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using com.PelraVo.Common;
 using com.PelraVo.Controls;
 using DraveVik.Properties;
+using DraveVik.Model;
 
 namespace DraveVik
 {

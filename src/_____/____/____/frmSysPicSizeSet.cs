@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using com.PelraVo.Common;
 using DraveVik.Properties;
+using DraveVik.Model;
 namespace DraveVik
 {
 	public class frmSysPicSizeSet : Form
