@@ -21,8 +21,8 @@ namespace DraveVik.Tests
             frmUserLogin form = new frmUserLogin();
             form.SetUserInfo(null);
             Ui.Click(form, "frmUserLogin_Load");
-            Ui.Get<TextBox>(form, "txtUser").Text = user;
-            Ui.Get<TextBox>(form, "txtPwd").Text = password;
+            if (user != null) Ui.Get<TextBox>(form, "txtUser").Text = user;
+            if (password != null) Ui.Get<TextBox>(form, "txtPwd").Text = password;
             return form;
         }
 
@@ -64,7 +64,7 @@ namespace DraveVik.Tests
             Assert.Equal(DialogResult.OK, form.DialogResult);
             Assert.Equal("admin", form.Ouser.username);
 
-            frmUserLogin next = Login("", "");
+            frmUserLogin next = Login(null, null);
             Assert.Equal("admin", Ui.Get<TextBox>(next, "txtUser").Text);
             Assert.True(Ui.Get<CheckBox>(next, "chkSave").Checked);
         }

@@ -26,8 +26,22 @@ namespace DraveVik.Tests
 
         static Ui()
         {
+            // The test host runs from the SDK's folder: the program's files (db/, config.ini) go beside the tests,
+            // new for each run, and the start creates the database as on a first run.
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            Redirect(typeof(TConst), "DBPath", Path.Combine(dir, "db"));
+            Redirect(typeof(TConst), "DBFile", Path.Combine(TConst.DBPath, "zy.db"));
+            Redirect(typeof(TConst), "DBConnectString", "data source=" + TConst.DBFile + ";password=" + TConst.connectionOptions);
+            Redirect(typeof(com.PelraVo.Common.TConfigFile), "mFile", Path.Combine(dir, "config.ini"));
+            if (Directory.Exists(TConst.DBPath)) Directory.Delete(TConst.DBPath, true);
+            File.Delete(Path.Combine(dir, "config.ini"));
             Program.CreateDatabase();
             poll = new System.Threading.Timer(_ => Answer(), null, 100, 100);
+        }
+
+        static void Redirect(Type type, string field, string value)
+        {
+            type.GetField(field, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).SetValue(null, value);
         }
 
         /// <summary>Clears what earlier tests left: messages, answers, dialog handler.</summary>
