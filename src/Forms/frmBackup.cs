@@ -60,7 +60,7 @@ namespace DraveVik
             //设置文件流对象
             try
             {
-                this.fs = new FileStream(FormerFile, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                this.fs = new FileStream(FormerFile, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read, 1); //不缓冲：Mono 的 Flush 丢弃预读的缓冲，复制会错位
             }
             catch (System.IO.IOException ee)
             {
@@ -170,9 +170,9 @@ namespace DraveVik
                     TMsgBox.showMsg(Lang.getCN(Lang.data_00036));
                     return;
                 }
-                this.SrcFileName = Path.Combine(TSystemInfo.getCurrentDirWithout(), DraveVik.Model.TConst.DBPath);
+                this.SrcFileName = Path.Combine(TSystemInfo.getCurrentDirWithout(), DraveVik.Model.TConst.DBFile);
                 string mfile = TConst.ProgramName + com.PelraVo.TDate.NowDateTimetoSring() + Lang.getCN(Lang.data_00074);
-                this.ToFileName = this.txtBackupFile.Text.Trim() + @"\" + mfile;
+                this.ToFileName = Path.Combine(this.txtBackupFile.Text.Trim(), mfile);
                 this.threadCopy = new Thread(new ThreadStart(this.SetCopyFile));
                 this.threadCopy.Start();
             }
@@ -199,7 +199,7 @@ namespace DraveVik
                 if (TMsgBox.showAskTip(Lang.getCN(Lang.data_00144)) == DialogResult.Yes)
                 {
                     this.SrcFileName = this.txtRecoveFile.Text.Trim();
-                    this.ToFileName = DraveVik.Model.TConst.DBPath;
+                    this.ToFileName = DraveVik.Model.TConst.DBFile;
                     if (this.SrcFileName == "")
                     {
                         TMsgBox.showMsg(Lang.getCN(Lang.data_00230));
