@@ -32,8 +32,8 @@ namespace DraveVik
 		{
 			try
 			{
-				base.AcceptButton = btnClose;
-				base.CancelButton = btnSave;
+				base.AcceptButton = btnSave;
+				base.CancelButton = btnClose;
 				Text = TConst.ProgramName + StringTable.StringTable.GetMessage(16616);
 				PicSetType picSetType = config.PicSizeSet;
 				int width = config.PicdefineWidth;
