@@ -291,9 +291,9 @@ namespace DraveVik
         {
             try
             {
-                if (this.txtFindKey.Text.Trim() != "" && this.ContentEditor.Text.Length > 0)
+                if (this.ReplaceTextBox.Text.Trim() != "" && this.ContentEditor.Text.Length > 0)
                 {
-                    LastSelectedIndex = this.ContentEditor.Text.IndexOf(this.txtFindKey.Text, LastSelectedIndex);
+                    LastSelectedIndex = this.ContentEditor.Text.IndexOf(this.ReplaceTextBox.Text, LastSelectedIndex);
 
                     if (LastSelectedIndex == -1)
                     {
@@ -301,9 +301,9 @@ namespace DraveVik
                     }
                     else
                     {
-                        this.ContentEditor.Select(LastSelectedIndex, this.txtFindKey.Text.Length);
+                        this.ContentEditor.Select(LastSelectedIndex, this.ReplaceTextBox.Text.Length);
                         this.ContentEditor.SelectionColor = Color.Purple;
-                        LastSelectedIndex = LastSelectedIndex + this.txtFindKey.Text.Length;
+                        LastSelectedIndex = LastSelectedIndex + this.ReplaceTextBox.Text.Length;
                     }
                 }
             }
@@ -594,12 +594,12 @@ namespace DraveVik
         [MethodImpl(MethodImplOptions.NoInlining)]
         void ApplyPresetThemeFive(object c, EventArgs e)
         {
-            this.ContentEditor.BackColor = labPurple.BackColor;
-            this.ContentEditor.ForeColor = labPurple.ForeColor;
+            this.ContentEditor.BackColor = ReadWheatButton.BackColor;
+            this.ContentEditor.ForeColor = ReadWheatButton.ForeColor;
             
             //保存前景色及背景色
-            ConfigFile.ReadBackColor = labPurple.BackColor.ToArgb().ToString();
-            ConfigFile.ReadForeColor = labPurple.ForeColor.ToArgb().ToString();
+            ConfigFile.ReadBackColor = ReadWheatButton.BackColor.ToArgb().ToString();
+            ConfigFile.ReadForeColor = ReadWheatButton.ForeColor.ToArgb().ToString();
             ConfigFile.Save();          
         }
 

@@ -860,7 +860,7 @@ namespace DraveVik
             this.FontButton.Name = StringTable.StringTable.GetMessage(9106);
             this.FontButton.Size = new System.Drawing.Size(23, 22);
             this.FontButton.Text = StringTable.StringTable.GetMessage(9128);
-            this.FontButton.Click += new System.EventHandler(this.OnFontButtonClick);
+            this.FontButton.Click += new System.EventHandler(this.HandleNoOpTwo);
             // 
             // Separator9
             // 
@@ -2124,7 +2124,7 @@ namespace DraveVik
             this.Icon = ((System.Drawing.Icon)(resources.GetObject(StringTable.StringTable.GetMessage(938))));
             this.Name = StringTable.StringTable.GetMessage(13506);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConfirmSaveOnClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ReleaseOnClose);
             this.Load += new System.EventHandler(this.OnFormLoad);
             this.ResizeEnd += new System.EventHandler(this.OnEditorGotFocus);

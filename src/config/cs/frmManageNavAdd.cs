@@ -352,7 +352,7 @@ namespace DraveVik
 
         private void ShowImportTip(object sender, EventArgs e)
         {
-            HintTip.SetToolTip(pItPrrOtiv, Strings.frmManageNavAdd_toolBtnSave);
+            HintTip.SetToolTip(ImportPanelButton, Strings.frmManageNavAdd_toolBtnSave);
         }
 
         private void ShowCancelTip(object sender, EventArgs e)
@@ -410,7 +410,7 @@ namespace DraveVik
         }
 
         //全选
-        void SelectAllText(object sender, EventArgs e)
+        void OnEditCommandClick(object sender, EventArgs e)
         {
             ContentEditor.SelectAll();
             ContentEditor.Focus();
@@ -530,7 +530,7 @@ namespace DraveVik
         {
         }
 
-        private void OpenPicSizeSettings(object sender, EventArgs e)
+        private void OnExportButtonClick(object sender, EventArgs e)
         {
             new frmSysPicSizeSet {ShowInTaskbar = true}.ShowDialog();
         }

@@ -13,7 +13,6 @@ using com.PelraVo.Common;
 using System.Text;
 using DraveVik.Model;
 using com.PelraVo.Controls;
-using DraveVik.LocalService;
 namespace DraveVik
 {
     public partial class frmManageNavAdd : Form
@@ -106,7 +105,7 @@ namespace DraveVik
         private Button SaveButton;
         private Button OkButton;
         private Panel ButtonPanel;
-        private Button btnAddRtf;
+        private Button ImportPanelButton;
         private Button PreviewButton;
         private ToolStripButton ZoomInButton;
         private ToolStripButton ZoomOutButton;
@@ -141,7 +140,7 @@ namespace DraveVik
         private ToolStripButton ChapterButton;
         private ToolStripSeparator Separator8;
         private ToolStripButton TocButton;
-        private ToolStripButton NavButton;
+        private ToolStripButton CenterTextButton;
         private ToolStripButton SpellButton;
         private ToolStripButton HighlightButton;
         private ToolStripButton CommentButton;
@@ -168,7 +167,7 @@ namespace DraveVik
         private ToolStripSeparator Separator18;
         private ToolStripButton FindAllButton;
         private ToolStripSeparator Separator19;
-        private ToolStripTextBox ReplaceBox;
+        private ToolStripTextBox ReplaceTextBox;
         private ToolStripButton ReplaceAllButton;
         private ToolStripSeparator Separator20;
         private ListBox ChapterList;
@@ -193,7 +192,7 @@ namespace DraveVik
         private Button ReadPrevButton;
         private Button ReadNextButton;
         private Button ReadZoomInButton;
-        private Button ReadZoomOutButton;
+        private Button ReadWheatButton;
         private Button ReadCopyButton;
         private Button ReadBookmarkButton;
         private Button ReadNoteButton;
@@ -544,8 +543,8 @@ namespace DraveVik
                 this.OkButton.ForeColor = Color.White;
                 this.PreviewButton.BackColor = Color.FromArgb(230, 162, 60);
                 this.PreviewButton.ForeColor = Color.White;
-                this.btnAddRtf.BackColor = Color.FromArgb(64, 158, 255);
-                this.btnAddRtf.ForeColor = Color.White;
+                this.ImportPanelButton.BackColor = Color.FromArgb(64, 158, 255);
+                this.ImportPanelButton.ForeColor = Color.White;
                 this.ExitButton.BackColor = Color.Red;
                 this.ExitButton.ForeColor = Color.White;
                 this.CategoryBox.Items.Clear();
