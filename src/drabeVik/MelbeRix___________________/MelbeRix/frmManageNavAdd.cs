@@ -109,7 +109,7 @@ namespace DraveVik
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ReleaseOnClose(object sender, FormClosedEventArgs e)
         {
-            Dispose(true);
+            if (!Modal) Dispose(true); //ShowDialog 的窗体由调用者释放（Mono 的 ShowDialog 遇到已释放的窗体会抛异常）
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
