@@ -49,6 +49,11 @@ namespace DraveVik.Tests
         {
             lock (Messages) { Messages.Clear(); Answers.Clear(); }
             OnDialog = null;
+            // Mono's file dialogs open where the last one closed, kept between runs; in a virtual folder ("Desktop://")
+            // they ignore a full path typed in, and closing one over a folder of pictures can deadlock on its
+            // thumbnails: each test starts them in an empty folder
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue")
+                .Invoke(null, new object[] { "FileDialog", "LastFolder", TempDir() });
         }
 
         public static string LastMessage { get { lock (Messages) return Messages.LastOrDefault(); } }
