@@ -149,7 +149,7 @@ namespace DraveVik.Model
 		{
 			try
 			{
-				string sql = "SELECT username, " + "(SELECT count(*) FROM t_alert WHERE t_alert.userid = t_user.username) AS alertcount,usertype, s FROM t_user";
+				string sql = "SELECT username, " + "(SELECT count(*) FROM t_alert WHERE t_alert.userid = t_user.username) AS alertcount,usertype, usermemo FROM t_user";
 				return TSQLiteDBManager.GetDataTable(TConst.DBConnectString, sql);
 			}
 			catch (Exception ex)
@@ -161,7 +161,7 @@ namespace DraveVik.Model
 		{
 			try
 			{
-				string sql = "SELECT username, " + "(SELECT count(*) FROM t_alert WHERE t_alert.userid = t_user.username) AS alertcount,usertype, s FROM t_user WHERE username ='" + EscapeSql(UserName) + "'";
+				string sql = "SELECT username, " + "(SELECT count(*) FROM t_alert WHERE t_alert.userid = t_user.username) AS alertcount,usertype, usermemo FROM t_user WHERE username ='" + EscapeSql(UserName) + "'";
 				return TSQLiteDBManager.GetDataTable(TConst.DBConnectString, sql);
 			}
 			catch (Exception ex)
