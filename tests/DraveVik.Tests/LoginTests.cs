@@ -16,7 +16,7 @@ namespace DraveVik.Tests
     {
         public LoginTests() { Ui.Reset(); }
 
-        static frmUserLogin Login(string user, string password)
+        internal static frmUserLogin Login(string user, string password)
         {
             frmUserLogin form = new frmUserLogin();
             form.SetUserInfo(null);
