@@ -29,7 +29,12 @@ namespace DraveVik
 
             frmUserLogin login = new frmUserLogin();
             login.SetUserInfo(null);
-            login.ShowDialog();
+            if (login.ShowDialog() == DialogResult.OK)
+            {
+                frmManageNav nav = new frmManageNav();
+                nav.SetUserInfo(login.Ouser);
+                Application.Run(nav);
+            }
         }
 
         /// <summary>
