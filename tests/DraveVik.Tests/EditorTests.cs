@@ -54,16 +54,6 @@ namespace DraveVik.Tests
             return Ui.Query("select * from zy_memo where memoguid='" + G<string>(f, "MemoGuid") + "'").Rows.Cast<DataRow>().FirstOrDefault();
         }
 
-        // answers Mono's file dialog with a path
-        static Action<Form> Pick(string path)
-        {
-            return d =>
-            {
-                d.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                ((Button)d.AcceptButton).PerformClick();
-            };
-        }
-
         [Fact]
         public void NewMemoIsRefusedUntilCompleteThenSavedReopenedAndUpdated()
         {
@@ -225,10 +215,10 @@ namespace DraveVik.Tests
             new Bitmap(200, 100).Save(png);
             File.WriteAllText(txt, "no picture");
             frmManageNavAdd f = Open("", true);
-            Ui.OnDialog = Pick(txt);
+            Ui.OnDialog = Ui.Pick(txt);
             Ui.Click(f, "InsertPicturesFromFile");
             Assert.Equal(Strings.frmManageNavAdd_toolStripButton11_Click_不是有效的图片文件, Ui.LastMessage);
-            Ui.OnDialog = Pick(png);
+            Ui.OnDialog = Ui.Pick(png);
             Ui.Click(f, "InsertPicturesFromFile");
             Assert.Single(Ui.Messages);
             // the size it is pasted at (Mono's RichTextBox pastes text and RTF only, and its clipboard keeps no images)
@@ -257,14 +247,14 @@ namespace DraveVik.Tests
             Assert.Equal(new[] { Strings.frmMyStudyNativeMusic_toolStripButton13_Click_你没有设置保存的文件名_请设置,
                 Strings.frmManageNavAdd_toolStripButton13_Click_你没有当前记录_无法导出保存 }, Ui.Messages);
 
-            Ui.OnDialog = Pick(src);
+            Ui.OnDialog = Ui.Pick(src);
             Ui.Click(f, "ImportTextFile");
             Assert.StartsWith("Chapter 9 Imported\nsecond line\n", e.Text);
             Assert.Equal("Chapter 9 Imported", G<ListBox>(f, "ChapterList").Items[0]);
-            Ui.OnDialog = Pick(Path.Combine(dir, "out.txt"));
+            Ui.OnDialog = Ui.Pick(Path.Combine(dir, "out.txt"));
             Ui.Click(f, "ExportToFile");
             Assert.Equal(e.Text, File.ReadAllText(Path.Combine(dir, "out.txt")));
-            Ui.OnDialog = Pick(Path.Combine(dir, "out.rtf"));
+            Ui.OnDialog = Ui.Pick(Path.Combine(dir, "out.rtf"));
             Ui.Click(f, "ExportToFile");
             Assert.StartsWith(@"{\rtf1", File.ReadAllText(Path.Combine(dir, "out.rtf")));
             Assert.Equal(3, Ui.Messages.Count);

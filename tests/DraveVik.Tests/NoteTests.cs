@@ -200,8 +200,7 @@ namespace DraveVik.Tests
                 {
                     FileDialog dialog = Ui.Get<FileDialog>(f, "owner");
                     offered = dialog.DefaultExt + " " + dialog.Filter;
-                    Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = Path.Combine(dir, name);
-                    Ui.Get<Button>(dialog, "openSaveButton").PerformClick();
+                    Ui.Pick(Path.Combine(dir, name))(f);
                 };
                 Ui.Click(note, "toolStripMenuItem24_Click");
             }

@@ -30,16 +30,6 @@ namespace DraveVik.Tests
             Ui.OnDialog = f => { ((ColorDialog)Ui.Get<CommonDialog>(f, "owner")).Color = c; f.DialogResult = DialogResult.OK; };
         }
 
-        // answers Mono's open file dialog with a file name, as typed and "Open" pressed
-        static void OpenFile(string path)
-        {
-            Ui.OnDialog = f =>
-            {
-                Ui.Get<ComboBox>(Ui.Get<CommonDialog>(f, "owner"), "fileNameComboBox").Text = path;
-                foreach (Control c in f.Controls) if (c.Text == "Open") ((Button)c).PerformClick();
-            };
-        }
-
         static T Load<T>(string load) where T : Form, new()
         {
             Ui.Reset();
@@ -68,7 +58,7 @@ namespace DraveVik.Tests
             Assert.Equal(Argb(Color.Green), Ui.Get<DefineLenTextBox>(form, "txtBgColor").Text);
             string picture = Path.Combine(Ui.TempDir(), "mine.png");
             new Bitmap(4, 4).Save(picture);
-            OpenFile(picture);
+            Ui.OnDialog = Ui.Pick(picture);
             Ui.Click(form, "button5_Click_1");
             Ui.Click(form, "btnSave_Click");
 
@@ -89,7 +79,7 @@ namespace DraveVik.Tests
             path.Text = "/old/bg.png";
             string text = Path.Combine(Ui.TempDir(), "notes.txt");
             File.WriteAllText(text, "x");
-            OpenFile(text);
+            Ui.OnDialog = Ui.Pick(text);
             Ui.Click(form, "button2_Click");
             Assert.Equal("/old/bg.png", path.Text);
 

@@ -85,6 +85,17 @@ namespace DraveVik.Tests
             }
         }
 
+        /// <summary>An answer for Ui.OnDialog: Mono's open or save file dialog takes this path.</summary>
+        public static Action<Form> Pick(string path)
+        {
+            return form =>
+            {
+                FileDialog dialog = Get<FileDialog>(form, "owner");
+                Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                Get<Button>(dialog, "openSaveButton").PerformClick();
+            };
+        }
+
         /// <summary>Calls a (private) method by name, as the form's event would.</summary>
         public static object Call(object target, string method, params object[] args)
         {
