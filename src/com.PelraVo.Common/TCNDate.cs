@@ -158,8 +158,8 @@ namespace com.PelraVo.Common
 		{
 			if (year > 3)
 			{
-				int num = (year - 4) % 10;
-				int num2 = (year - 4) % 12;
+				int num = year % 10;
+				int num2 = year % 12;
 				return LunisolarHeavenlyStems[num] + LunisolarEarthyBranches[num2] + "年" + LunisolarYearSuffixes[num2] + "月";
 			}
 			throw new ArgumentOutOfRangeException("年份必须大于3");

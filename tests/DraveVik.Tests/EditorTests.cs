@@ -195,6 +195,8 @@ namespace DraveVik.Tests
             e.SelectedText = "\nnoted at ";
             Ui.Click(f, "InsertDateTime");
             Assert.Matches(@"\nnoted at \d{4}-\d\d-\d\d \d\d:\d\d:\d\d$", e.Text);
+            // the status bar's Chinese calendar year, e.g. 丙午年 for 2026
+            Assert.Contains(" " + TCNDate.GetStemBranch(DateTime.Now) + "年", G<ToolStripStatusLabel>(f, "DateStatusLabel").Text);
             Ui.Click(f, "RefreshBookmarksAndChapters");
             Assert.Equal(new[] { "Chapter 1 Start", "第一章 开始", "Preface" }, chapters.Items.Cast<string>());
             Assert.Equal(new[] { mark.Substring(1) }, marks.Items.Cast<string>());
