@@ -22,7 +22,7 @@ namespace DraveVik.Model
         public static readonly string TitleForeColor = "-1";         //标题文字 白色
         public static readonly string WhiteColor = "-1";             //白色
         public static readonly string LeftColor = "-693140";         //列表左侧色条 (245,108,108)
-        public static readonly string CataForeColor = "-8355712";    //分类文字 灰色
+        public static readonly string CataForeColor = "-1";          //分类及标题链接文字 白色
 
         //支持的图片文件扩展名
         public static readonly string supportPicFileExts = ".jpg|.jpeg|.png|.bmp|.gif";
