@@ -165,18 +165,17 @@ namespace DraveVik
 
                             this.txtPwd.SelectAll();
                             this.txtPwd.Focus();
+                            if (mLoginTimes <= 0)
+                            {
+                                TMsgBox.showMsg("密码失败次数太多，禁止登陆！");
+                                this.DialogResult = System.Windows.Forms.DialogResult.No;
+                            }
                         }
                     }
                     catch (Exception ex)
                     {
                         TMsgBox.showError(ex.Message);
                     }
-                }
-
-                if (mLoginTimes <= 0)
-                {
-                    TMsgBox.showMsg("密码失败次数太多，禁止登陆！");
-                    this.DialogResult = System.Windows.Forms.DialogResult.No;
                 }
             }
             catch (Exception ex)

@@ -87,6 +87,18 @@ namespace DraveVik.Tests
         }
 
         [Fact]
+        public void TheRightPasswordAfterTwoFailuresLogsIn()
+        {
+            frmUserLogin form = Login("admin", "wrong");
+            Ui.Click(form, "btnOk_Click");
+            Ui.Click(form, "btnOk_Click");
+            Ui.Get<TextBox>(form, "txtPwd").Text = "admin";
+            Ui.Click(form, "btnOk_Click");
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal("用户名或密码错误！", Ui.LastMessage);
+        }
+
+        [Fact]
         public void PatternPasswordLogsIn()
         {
             TUser user = Ui.User("pattern-user", "secret");

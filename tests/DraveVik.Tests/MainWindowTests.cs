@@ -87,6 +87,18 @@ namespace DraveVik.Tests
         }
 
         [Fact]
+        public void PagingAfterASearchStaysInTheSearch()
+        {
+            frmManageNav f = Main(WithMemos("pager", Enumerable.Range(1, 11).Select(i => "Apple " + i).Concat(new[] { "Pear" }).ToArray()));
+            Ui.Get<TextBox>(f, "txtSearch").Text = "Apple";
+            Ui.Click(f, "picSearch_Click");
+            Ui.Click(f, "picNext_Click");
+            Assert.Equal("共11条记录，共2页", Status(f));
+            Assert.StartsWith("Apple", Items(f).Single().Title);
+            f.Dispose();
+        }
+
+        [Fact]
         public void AMemoOpensInTheEditorSavingRefreshesTheListAndBrowseModeOpensItReadOnly()
         {
             frmManageNav f = Main(WithMemos("opener", "Draft"));

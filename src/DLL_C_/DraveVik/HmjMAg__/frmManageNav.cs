@@ -281,6 +281,8 @@ namespace DraveVik
 		{
 			try
 			{
+				displayType = dataType;
+				searchKey = keyword;
 				recordCount = Memo.ToDataTableListRecordCount(dataType, keyword, currentUser.username);
 				if (recordCount <= 0)
 				{
@@ -848,8 +850,8 @@ namespace DraveVik
 			if (hideOnClose)
 			{
 				e.Cancel = true;
-				base.Visible = false;
 				base.ShowInTaskbar = false;
+				base.Visible = false;
 			}
 		}
 
