@@ -190,7 +190,7 @@ namespace StringTable
             { 8348, "TextModeCheck" },
             { 8364, "纯文本" },
             { 8386, "NoteCheck" },
-            { 8404, "设为便签" },
+            { 8404, "高级属性" },
             { 8418, "StatusBar" },
             { 8432, "statusStrip1" },
             { 8460, "StatusMessageLabel" },

@@ -11,30 +11,32 @@ namespace com.PelraVo
     {
         public RichTextBox richTextBox;
         public PrintPreviewDialog printPreviewDialog1 = new PrintPreviewDialog();
-        private PrintDocument mDocument = new PrintDocument();
         private int mPos;
 
-        public RrichTextBoxPrintTool()
+        //每个对话框一份新文档：Mono 的打印和预览对话框会把各自的打印控制器留在文档上
+        private PrintDocument NewDocument()
         {
-            mDocument.BeginPrint += (s, e) => mPos = 0;
-            mDocument.PrintPage += PrintPage;
-            printPreviewDialog1.Document = mDocument;
+            PrintDocument document = new PrintDocument();
+            document.BeginPrint += (s, e) => mPos = 0;
+            document.PrintPage += PrintPage;
+            return document;
         }
 
         public void ShowPrintDlg()
         {
             using (PrintDialog dlg = new PrintDialog())
             {
-                dlg.Document = mDocument;
+                dlg.Document = NewDocument();
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
-                    mDocument.Print();
+                    dlg.Document.Print();
                 }
             }
         }
 
         public void ShowShowPagePriviewDlg()
         {
+            printPreviewDialog1.Document = NewDocument();
             printPreviewDialog1.ShowDialog();
         }
 

@@ -264,25 +264,35 @@ namespace DraveVik.Tests
         }
 
         [Fact]
-        public void PrintWritesAPdfAndThePreviewOpens()
+        public void PreviewThenPrintWritesAPdfAndAPreviewAfterItPrintsNothing()
         {
             // needs the CUPS PDF printer; the preview's icon is favicon.ico beside the program
             typeof(Strings).GetField("frmManageNavAdd_PrintPreView_Click_favicon_ico", BindingFlags.Static | BindingFlags.NonPublic)
                 .SetValue(null, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "favicon.ico"));
             DirectoryInfo pdfs = new DirectoryInfo(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"));
             DateTime start = DateTime.Now.AddSeconds(-1);
-            Func<bool> printed = () => Directory.Exists(pdfs.FullName) && pdfs.GetFiles("*.pdf").Any(p => p.LastWriteTime >= start);
+            Func<int> printed = () => Directory.Exists(pdfs.FullName) ? pdfs.GetFiles("*.pdf").Count(p => p.LastWriteTime >= start) : 0;
             frmManageNavAdd f = Open("", true);
             Editor(f).Text = "Printed memo";
-            Ui.OnDialog = d => ((Button)d.AcceptButton).PerformClick();
-            Ui.Click(f, "PrintDocument");
-            for (int i = 0; i < 60 && !printed(); i++) Thread.Sleep(500);
-            Assert.True(printed());
-
             Form preview = null;
-            Ui.OnDialog = d => { preview = d; d.Close(); };
+            // the preview prints its pages when it is painted
+            Action<Form> look = d => { preview = d; d.Refresh(); Application.DoEvents(); d.Close(); };
+            Ui.OnDialog = look;
             Ui.Click(f, "ShowPrintPreview");
             Assert.IsType<PrintPreviewDialog>(preview);
+
+            // one tool for the window: the print after the preview still prints, once
+            Ui.OnDialog = d => ((Button)d.AcceptButton).PerformClick();
+            Ui.Click(f, "PrintDocument");
+            for (int i = 0; i < 60 && printed() == 0; i++) Thread.Sleep(500);
+            Assert.Equal(1, printed());
+
+            preview = null;
+            Ui.OnDialog = look;
+            Ui.Click(f, "ShowPrintPreview");
+            Assert.IsType<PrintPreviewDialog>(preview);
+            Thread.Sleep(3000);
+            Assert.Equal(1, printed());
             Assert.Empty(Ui.Messages);
             f.Close();
         }

@@ -64,7 +64,10 @@ namespace DraveVik.Tests
             try { forms = Application.OpenForms.Cast<Form>().ToArray(); } catch (InvalidOperationException) { return; }
             foreach (Form form in forms)
             {
-                if (!form.Modal || !form.IsHandleCreated || !seen.Add(form)) continue;
+                if (!form.Modal || !form.IsHandleCreated) continue;
+                lock (seen) if (!seen.Add(form)) continue;
+                // a dialog the program keeps (the print preview) is answered again when it shows again
+                form.VisibleChanged += (s, e) => { if (!form.Visible) lock (seen) seen.Remove(form); };
                 if (form.GetType().Name == "MessageBoxForm")
                 {
                     string text = (string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);

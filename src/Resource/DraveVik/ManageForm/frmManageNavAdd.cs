@@ -506,6 +506,7 @@ namespace DraveVik
                 }
 
                 com.PelraVo.Common.TCUtil.AddControlToToolstrip(new NumericUpDown { Width = 50, Maximum = 1000, Minimum = 200, Value = 500 }, this.SizeToolStrip, 18);
+                foreach (ToolStripTextBox box in new[] { this.SearchBox, this.ReadSearchBox, this.ReplaceTextBox }) box.TextBox.MinimumSize = new Size(50, 0); //Mono 不给工具栏文本框宽度
                 if (IsReadMode)
                 {
                     this.TitleBox.ReadOnly = true;
