@@ -28,7 +28,6 @@ namespace DraveVik
             }
 
             frmUserLogin login = new frmUserLogin();
-            login.SetUserInfo(null);
             if (login.ShowDialog() == DialogResult.OK)
             {
                 frmManageNav nav = new frmManageNav();

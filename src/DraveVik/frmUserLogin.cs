@@ -37,7 +37,7 @@ namespace DraveVik
 
         public frmUserLogin()
         {
-            mUser = new TUser();
+            mUser = null;
             mCfg = TConfigFile.Instance;
 
             InitializeComponent();

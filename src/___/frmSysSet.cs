@@ -355,6 +355,13 @@ namespace DraveVik
             txtStatusColor.Text = TConst.TitleBgColor;
         }
 
+        private void btnStatusColor_Click(object sender, EventArgs e)
+        {
+            System.Drawing.Color colr = TDialog.showColorDialog(txtStatusColor.BackColor);
+            txtStatusColor.BackColor = colr;
+            txtStatusColor.Text = colr.ToArgb().ToString();
+        }
+
         #region Windows 窗体设计器生成的代码
 
         private System.ComponentModel.IContainer components = null;
@@ -616,6 +623,7 @@ namespace DraveVik
             this.btnStatusColor.TabIndex = 44;
             this.btnStatusColor.Text = "选择";
             this.btnStatusColor.UseVisualStyleBackColor = true;
+            this.btnStatusColor.Click += new System.EventHandler(this.btnStatusColor_Click);
             // 
             // txtStatusColor
             // 

@@ -74,9 +74,9 @@ namespace com.PelraVo.Common
 		private static readonly string[] prefixOfTen = new string[4]
 		{
 			"初",
-			"二",
-			"三",
-			"二"
+			"十",
+			"廿",
+			"三"
 		};
 
 		private static readonly string[] prefixOfOne = new string[10]
@@ -97,11 +97,11 @@ namespace com.PelraVo.Common
 
 		public const string TerrestrialBranch = "子丑寅卯辰巳午未申酉戌亥";
 
-		public const string animalYear = "鼠牛虎免龙蛇马羊猴鸡狗猪";
+		public const string animalYear = "鼠牛虎兔龙蛇马羊猴鸡狗猪";
 
 		private static readonly ChineseLunisolarCalendar cc = new ChineseLunisolarCalendar();
 
-		private static readonly string digitalChineseStr = "〇壹贰叁肆伍陆期捌玖";
+		private static readonly string digitalChineseStr = "〇壹贰叁肆伍陆柒捌玖";
 
 		public static readonly string[] ChineseDayName = new string[30]
 		{
@@ -160,7 +160,7 @@ namespace com.PelraVo.Common
 			{
 				int num = year % 10;
 				int num2 = year % 12;
-				return LunisolarHeavenlyStems[num] + LunisolarEarthyBranches[num2] + "年" + LunisolarYearSuffixes[num2] + "月";
+				return LunisolarHeavenlyStems[num] + LunisolarEarthyBranches[num2] + "年";
 			}
 			throw new ArgumentOutOfRangeException("年份必须大于3");
 		}
@@ -184,9 +184,9 @@ namespace com.PelraVo.Common
 				{
 				case 20:
 				case 30:
-					return prefixOfOne[(day - 1) / 10] + prefixOfTen[1];
+					return prefixOfOne[day / 10] + prefixOfTen[1];
 				}
-				return prefixOfTen[(day - 1) / 10] + prefixOfOne[(day - 1) % 10];
+				return prefixOfTen[(day - 1) / 10] + prefixOfOne[day % 10];
 			}
 			throw new ArgumentOutOfRangeException("日期必须介于1和30之间");
 		}
@@ -268,7 +268,7 @@ namespace com.PelraVo.Common
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetAnimalYear(DateTime time)
 		{
-			return "鼠牛虎免龙蛇马羊猴鸡狗猪".Substring((cc.GetYear(time) - 4) % 12, 1);
+			return "鼠牛虎兔龙蛇马羊猴鸡狗猪".Substring((cc.GetYear(time) - 4) % 12, 1);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -83,6 +83,15 @@ namespace DraveVik.Tests
             Assert.Equal(3L, row["alarmtype"]);
             Assert.Equal("12345", row["alarmdate"]);
 
+            // the weekend unticked while 每天 stays ticked: the chosen days, not every day
+            guid = Guid.NewGuid().ToString();
+            form = Open(guid, 1);
+            Check(form, "chkSaturday", false);
+            Check(form, "chkSunday", false);
+            row = Submit(form, guid);
+            Assert.Equal(3L, row["alarmtype"]);
+            Assert.Equal("12345", row["alarmdate"]);
+
             guid = Guid.NewGuid().ToString();
             form = Open(guid, 1);
             foreach (string c in new[] { "chkEveryDay", "chkSunday", "chkMonday", "chkTuesday", "chkWednesday", "chkThursday", "chkFriday", "chkSaturday" })

@@ -166,6 +166,8 @@ namespace DraveVik.Tests
             // bullets, indent and line spacing: Mono's RichTextBox keeps none (SelectionBullet/SelectionIndent are stubs)
 
             e.Text = "one beta two beta";
+            e.Select(0, 3);
+            Ui.Click(f, "ToggleBoldSelection");
             G<ToolStripTextBox>(f, "ReplaceTextBox").Text = "two";
             Ui.Click(f, "HighlightNextFindMatch");
             Assert.Equal(new[] { 9, 3 }, new[] { e.SelectionStart, e.SelectionLength });
@@ -178,6 +180,9 @@ namespace DraveVik.Tests
             G<ToolStripTextBox>(f, "ReadSearchBox").Text = "gamma";
             Ui.Click(f, "ReplaceFindTextInEditor");
             Assert.Equal("one gamma two gamma", e.Text);
+            // the replace keeps the text's formatting
+            e.Select(0, 3);
+            Assert.True(e.SelectionFont.Bold);
             f.Close();
         }
 
@@ -211,6 +216,16 @@ namespace DraveVik.Tests
         }
 
         [Fact]
+        public void ChineseCalendarDateOfTheStatusBarNamesYearMonthAndDay()
+        {
+            // 2027-02-07 is the second day of the first month of 丁未 (a year with a 7 in it)
+            Assert.Equal("贰〇贰柒年 丁未年 (正月初二", TCNDate.GetChineseDateTime(new DateTime(2027, 2, 7)));
+            Assert.Equal(new[] { "初一", "初十", "十一", "二十", "廿一", "三十" },
+                new[] { 1, 10, 11, 20, 21, 30 }.Select(TCNDate.GetLunisolarDay));
+            Assert.Equal("兔", TCNDate.GetAnimalYear(new DateTime(2023, 6, 1)));
+        }
+
+        [Fact]
         public void PictureIsCheckedAndSizedAndTableTakesTheDialogsRows()
         {
             string dir = Ui.TempDir(), png = Path.Combine(dir, "p.png"), txt = Path.Combine(dir, "p.txt");
@@ -237,7 +252,7 @@ namespace DraveVik.Tests
         }
 
         [Fact]
-        public void ImportAddsATextFileAndExportWritesTxtAndRtf()
+        public void ImportReplacesTheTextWithATextFileAndExportWritesTxtAndRtf()
         {
             string dir = Ui.TempDir(), src = Path.Combine(dir, "in.txt");
             File.WriteAllText(src, "Chapter 9 Imported\nsecond line\n", new UTF8Encoding(true));
@@ -249,8 +264,10 @@ namespace DraveVik.Tests
             Assert.Equal(new[] { Strings.frmMyStudyNativeMusic_toolStripButton13_Click_你没有设置保存的文件名_请设置,
                 Strings.frmManageNavAdd_toolStripButton13_Click_你没有当前记录_无法导出保存 }, Ui.Messages);
 
+            e.Text = "old text";
             Ui.OnDialog = Ui.Pick(src);
             Ui.Click(f, "ImportTextFile");
+            Assert.DoesNotContain("old text", e.Text);
             Assert.StartsWith("Chapter 9 Imported\nsecond line\n", e.Text);
             Assert.Equal("Chapter 9 Imported", G<ListBox>(f, "ChapterList").Items[0]);
             Ui.OnDialog = Ui.Pick(Path.Combine(dir, "out.txt"));

@@ -18,8 +18,8 @@ namespace DraveVik.Tests
 
         internal static frmUserLogin Login(string user, string password)
         {
+            // shown as the start shows it, with no user set beforehand
             frmUserLogin form = new frmUserLogin();
-            form.SetUserInfo(null);
             Ui.Click(form, "frmUserLogin_Load");
             if (user != null) Ui.Get<TextBox>(form, "txtUser").Text = user;
             if (password != null) Ui.Get<TextBox>(form, "txtPwd").Text = password;

@@ -56,6 +56,9 @@ namespace DraveVik.Tests
             PickColour(Color.Green);
             Ui.Click(form, "btnTBgColor_Click");
             Assert.Equal(Argb(Color.Green), Ui.Get<DefineLenTextBox>(form, "txtBgColor").Text);
+            // the status bar colour's 选择 button, clicked
+            PickColour(Color.Purple);
+            Ui.Call(Ui.Get<Button>(form, "btnStatusColor"), "OnClick", EventArgs.Empty);
             string picture = Path.Combine(Ui.TempDir(), "mine.png");
             new Bitmap(4, 4).Save(picture);
             Ui.OnDialog = Ui.Pick(picture);
@@ -65,6 +68,7 @@ namespace DraveVik.Tests
             Assert.Equal(DialogResult.OK, form.DialogResult);
             TConfigFile next = Fresh();
             Assert.Equal(Argb(Color.Green), next.MainBgColor);
+            Assert.Equal(Argb(Color.Purple), next.StatusColor);
             Assert.Equal(picture, next.TitleBGPath);
             Assert.Equal(Argb(Color.Navy), next.TitleBgColor);
             Assert.Equal("/old/bg.png", next.BGPath);

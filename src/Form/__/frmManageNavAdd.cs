@@ -809,7 +809,7 @@ namespace DraveVik
                 return;
             }
 
-            this.ContentEditor.Text = this.ContentEditor.Text.Replace(this.SearchBox.Text.Trim(), this.ReadSearchBox.Text.Trim());
+            ReplaceAllText(this.ContentEditor, this.SearchBox.Text.Trim(), this.ReadSearchBox.Text.Trim());
         }
 
         //插入表格

@@ -696,7 +696,7 @@ namespace DraveVik
                                     }
                                 }
                             }
-                            ContentEditor.Text += stringBuilder.ToString();
+                            ContentEditor.Text = stringBuilder.ToString();
                             ReadBookMarkAndChapter(stringBuilder.ToString());
                         }
                         else //6M以上采用Memory方式处理进行读取，速度稍慢，如果文件大于6M，最好使用LoadFile方法加载，载入速度快
@@ -718,7 +718,7 @@ namespace DraveVik
                                     }
                                 }
                             }
-                            ContentEditor.Text += stringBuilder.ToString();
+                            ContentEditor.Text = stringBuilder.ToString();
                             ReadBookMarkAndChapter(stringBuilder.ToString());
                         }
                     }

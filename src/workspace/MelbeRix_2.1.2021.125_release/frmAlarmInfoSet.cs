@@ -200,7 +200,7 @@ namespace DraveVik
                             }
                         case 1:
                             {
-                                if (chkEveryDay.Checked)
+                                if (chkEveryDay.Checked && chkSunday.Checked && chkMonday.Checked && chkTuesday.Checked && chkWednesday.Checked && chkThursday.Checked && chkFriday.Checked && chkSaturday.Checked)
                                 {
                                     memoAlarm.alarmtype = 2;
                                     memoAlarm.Add();

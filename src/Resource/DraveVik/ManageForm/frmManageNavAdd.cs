@@ -432,7 +432,14 @@ namespace DraveVik
 
         private void ReplaceAllText(RichTextBox rtb, string oldText, string newText)
         {
-            rtb.Text = rtb.Text.Replace(oldText, newText);
+            //逐处选中替换，保留正文的格式
+            int index = rtb.Find(oldText, 0, RichTextBoxFinds.MatchCase);
+            while (index >= 0)
+            {
+                rtb.Select(index, oldText.Length);
+                rtb.SelectedText = newText;
+                index = rtb.Find(oldText, index + newText.Length, RichTextBoxFinds.MatchCase);
+            }
         }
 
         public void ReadBookMarkAndChapter(string Content)
