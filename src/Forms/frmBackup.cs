@@ -53,18 +53,18 @@ namespace DraveVik
         public delegate void CopyFile_Delegate();
 
 
+        //在复制线程上运行：界面的改动都交给窗体的线程
         public void CopyFile(string FormerFile, string ToFile, int TranSize, ProgressBar progressBar1)
         {
-            progressBar1.Value = 0;
-            progressBar1.Minimum = 0;
+            this.Invoke((MethodInvoker)delegate { progressBar1.Value = 0; progressBar1.Minimum = 0; });
             //设置文件流对象
             try
             {
                 this.fs = new FileStream(FormerFile, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read, 1); //不缓冲：Mono 的 Flush 丢弃预读的缓冲，复制会错位
             }
-            catch (System.IO.IOException ee)
+            catch (System.Exception ee)
             {
-                TMsgBox.showError(ee.Message);
+                this.Invoke((MethodInvoker)delegate { TMsgBox.showError(ee.Message); });
                 return;
             }
             //复制文件
@@ -74,14 +74,15 @@ namespace DraveVik
                 fs1.Close();
                 fs1.Dispose();
             }
-            catch (System.IO.IOException ee)
+            catch (System.Exception ee)
             {
-                TMsgBox.showError(ee.Message);
+                this.fs.Close();
+                this.Invoke((MethodInvoker)delegate { TMsgBox.showError(ee.Message); });
                 return;
             }
             this.fs1 = new FileStream(ToFile, FileMode.Append, System.IO.FileAccess.Write);
             int steps = Convert.ToInt32(Math.Ceiling(((double)this.fs.Length / (double)TranSize)));
-            progressBar1.Maximum = steps;
+            this.Invoke((MethodInvoker)delegate { progressBar1.Maximum = steps; });
             if (TranSize < this.fs.Length)
             {
                 int ReadNum;
@@ -96,7 +97,7 @@ namespace DraveVik
                     this.fs1.Flush();
                     this.fs1.Position = this.fs.Position;
                     m_i = m_i + ReadNum;
-                    progressBar1.Value = progressBar1.Value + myStep;
+                    this.Invoke((MethodInvoker)delegate { progressBar1.Value = progressBar1.Value + myStep; });
                 }
                 int FileLast = (int)this.fs.Length - m_i;
                 ReadNum = this.fs.Read(MyByte, 0, FileLast);
@@ -121,7 +122,7 @@ namespace DraveVik
         public void SetCopyFile()
         {
             CopyFile_Delegate copyfile = new CopyFile_Delegate(RunCopyFile);
-            this.Invoke(copyfile);
+            copyfile();
         }
 
         public void RunCopyFile()
@@ -134,7 +135,7 @@ namespace DraveVik
         public void SetRecoveryFile()
         {
             CopyFile_Delegate copyfile = new CopyFile_Delegate(RunRecoveryFile);
-            this.Invoke(copyfile);
+            copyfile();
         }
 
         public void RunRecoveryFile()
@@ -165,6 +166,10 @@ namespace DraveVik
         {
             try
             {
+                if (this.threadCopy != null && this.threadCopy.IsAlive)
+                {
+                    return; //上一次复制还没有完成
+                }
                 if (this.txtBackupFile.Text.Trim() == "")
                 {
                     TMsgBox.showMsg(Lang.getCN(Lang.data_00036));
@@ -196,6 +201,10 @@ namespace DraveVik
         {
             try
             {
+                if (this.threadCopy != null && this.threadCopy.IsAlive)
+                {
+                    return; //上一次复制还没有完成
+                }
                 if (TMsgBox.showAskTip(Lang.getCN(Lang.data_00144)) == DialogResult.Yes)
                 {
                     this.SrcFileName = this.txtRecoveFile.Text.Trim();
@@ -218,6 +227,11 @@ namespace DraveVik
         private void btnRecoveryExit_Click(object sender, System.EventArgs e)
         {
             this.Close();
+        }
+
+        private void frmBackup_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            e.Cancel = this.threadCopy != null && this.threadCopy.IsAlive; //复制未完成时不关闭，复制线程还要更新进度条
         }
 
         protected override void Dispose(bool disposing)
@@ -510,6 +524,7 @@ namespace DraveVik
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = StringTable.StringTable.GetMessage(1914);
             this.Load += new EventHandler(this.frmFile_Load);
+            this.FormClosing += new FormClosingEventHandler(this.frmBackup_FormClosing);
             this.tabControl1.ResumeLayout(false);
             this.tabBackup.ResumeLayout(false);
             this.groupBox2.ResumeLayout(false);

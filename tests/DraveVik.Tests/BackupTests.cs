@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using com.PelraVo.Data.SQLite;
 using DraveVik.Model;
 using Xunit;
 
@@ -25,14 +27,14 @@ namespace DraveVik.Tests
             Ui.Click(form, handler);
             Thread copy = Ui.Get<Thread>(form, "threadCopy");
             DateTime end = DateTime.Now.AddSeconds(20);
-            while (copy != null && copy.IsAlive && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(10); }
+            while (copy != null && copy.IsAlive && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(1); }
             Assert.False(copy != null && copy.IsAlive);
         }
 
-        static string AddMemo(string title)
+        static string AddMemo(string title, int size = 1)
         {
             Memo memo = new Memo { memoguid = Guid.NewGuid().ToString("N"), memodate = "2024-01-01", memoTitle = title, memocata = "c",
-                memoUpdateDate = "2024-01-01 00:00:00", memoUserName = "admin", memocontent = new byte[] { 1 } };
+                memoUpdateDate = "2024-01-01 00:00:00", memoUserName = "admin", memocontent = new byte[size] };
             memo.Add();
             return memo.memoguid;
         }
@@ -59,6 +61,40 @@ namespace DraveVik.Tests
                 Assert.Null(Memo.FirstMemoByGuid(after));
             }
             Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void TheWindowKeepsAnsweringWhileTheCopyRuns()
+        {
+            // a database of some 2 MB: many steps of the copy, each shown by the window between two of its messages
+            string big = AddMemo("big", 2 << 20);
+            string dir = Ui.TempDir();
+            using (frmBackup form = Open())
+            {
+                ProgressBar bar = Ui.Get<ProgressBar>(form, "progressBar1");
+                Ui.Get<TextBox>(form, "txtBackupFile").Text = dir;
+                Ui.Click(form, "btnBackup_Click");
+                Thread copy = Ui.Get<Thread>(form, "threadCopy");
+                HashSet<int> seen = new HashSet<int>();
+                while (copy.IsAlive) { Application.DoEvents(); seen.Add(bar.Value); Thread.Sleep(1); }
+                Assert.True(seen.Count > 2, string.Join(",", seen));
+            }
+            Memo.DeleteByGuid(big);
+            TSQLiteDBManager.ExeSQL(TConst.DBConnectString, "vacuum");
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void RestoreFromAFolderIsAnsweredAndTheDatabaseStays()
+        {
+            string kept = AddMemo("kept");
+            using (frmBackup form = Open())
+            {
+                Ui.Get<TextBox>(form, "txtRecoveFile").Text = Ui.TempDir();
+                Run(form, "btnRecovery_Click");
+                Assert.Equal(2, Ui.Messages.Count);
+                Assert.NotNull(Memo.FirstMemoByGuid(kept));
+            }
         }
 
         [Fact]
