@@ -3,9 +3,12 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using com.PelraVo.Common;
+using com.PelraVo.Controls;
 using com.PelraVo.Data.SQLite;
 using DraveVik.Model;
 using Xunit;
@@ -112,6 +115,41 @@ namespace DraveVik.Tests
             Assert.Equal(0L, row["memoisNote"]);
             Assert.Equal(1L, row["memoisText"]);
             Assert.Equal("Call Bob", Encoding.Default.GetString((byte[])row["memocontent"]).TrimEnd());
+        }
+
+        [Fact]
+        public void ANoteWhoseSaveOnCloseFailsStaysOpenWithItsText()
+        {
+            frmNote note = Open(null, true);
+            Editor(note).Text = "kept";
+            Properties(note, "Locked", "Work", false, true);
+            // another program holds the database locked while the note is closed and saved
+            using (var other = new System.Data.SQLite.SQLiteConnection(TConst.DBConnectString))
+            {
+                other.Open();
+                using (var begin = other.CreateCommand()) { begin.CommandText = "begin exclusive"; begin.ExecuteNonQuery(); }
+                note.Close();
+            }
+            Assert.Equal(2, Ui.Messages.Count);
+            Assert.False(note.IsDisposed);
+            Assert.Equal("kept", Editor(note).Text);
+            note.Close();
+            Assert.True(note.IsDisposed);
+            Assert.Equal(1, Rows("Locked").Rows.Count);
+        }
+
+        [Fact]
+        public void TheScrollBarFadesOnTheWindowsThread()
+        {
+            frmNote note = Open(null, true);
+            TextBoxScrollBar bar = Ui.Get<TextBoxScrollBar>(note, "richTextBoxScrollBar1");
+            int thread = 0;
+            Ui.Get<PictureBox>(bar, "pictureBox1").BackColorChanged += (s, e) => thread = Thread.CurrentThread.ManagedThreadId;
+            // the mouse leaves the bar
+            typeof(TextBoxScrollBar).GetMethod("TextBox1_MouseLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { bar, EventArgs.Empty });
+            for (int i = 0; i < 100 && thread == 0; i++) { Application.DoEvents(); Thread.Sleep(20); }
+            Assert.Equal(Thread.CurrentThread.ManagedThreadId, thread);
+            note.Close();
         }
 
         [Fact]

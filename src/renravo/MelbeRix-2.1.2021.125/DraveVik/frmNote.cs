@@ -295,7 +295,7 @@ namespace DraveVik
                 WindowState = FormWindowState.Maximized;
         }
 
-        private void frmNote_Move(object sender, EventArgs e)
+        private void frmNote_MouseDown(object sender, MouseEventArgs e)
         {
             if (!_mousecanwork)
             {
@@ -379,6 +379,7 @@ namespace DraveVik
                             mMemo.memocontent = ms.ToArray();
                         }
                         mMemo.memoUpdateDate = TDate.getNowDateTime();
+                        e.Cancel = true; //存入数据库出错时不关闭，以免丢失便签内容
                         if (_isNew)
                         {
                             mMemo.memodate = TDate.getNowDate();
@@ -393,6 +394,7 @@ namespace DraveVik
                         {
                             mMemo.Update();
                         }
+                        e.Cancel = false;
                         m_ConfigFile.Width = Width;
                         m_ConfigFile.Height = Height;
                         m_ConfigFile.Save();
@@ -1535,7 +1537,7 @@ namespace DraveVik
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmNote_FormClosed);
             this.Load += new System.EventHandler(this.frmNote_Load);
             this.ResizeEnd += new System.EventHandler(this.frmNote_ResizeEnd);
-            this.Move += new System.EventHandler(this.frmNote_Move);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.frmNote_MouseDown);
             this.Resize += new System.EventHandler(this.frmNote_Resize);
             this.flowLayoutPanel1.ResumeLayout(false);
             this.flowLayoutPanel1.PerformLayout();

@@ -104,7 +104,7 @@ namespace com.PelraVo.Controls
             if (timer != null) { timer.Close(); timer = null; }
 
             pictureBox1.Size = new System.Drawing.Size(pictureBox1.Width,
-                this.Height - (int)((SendMessage(TextBox__1.Handle, 0xBA, IntPtr.Zero, "") - lineCount) * SenseCore));
+                Math.Max(MinSlideBarLenghtCore, this.Height - (int)((SendMessage(TextBox__1.Handle, 0xBA, IntPtr.Zero, "") - lineCount) * SenseCore)));
             pictureBox1.Location = new System.Drawing.Point(pictureBox1.Location.X,
                 (int)Math.Ceiling(SendMessage(TextBox__1.Handle, 0xCE, IntPtr.Zero, "") * SenseCore));
             rgbValue = 255;
@@ -122,6 +122,7 @@ namespace com.PelraVo.Controls
             IsMove = false;
             if (timer != null) { timer.Close(); timer = null; }
             timer = new System.Timers.Timer(10);
+            timer.SynchronizingObject = this; //在控件的线程上触发
             timer.AutoReset = true;
             timer.Elapsed += new System.Timers.ElapsedEventHandler(delegate(object src, System.Timers.ElapsedEventArgs evt)
             {
@@ -136,6 +137,7 @@ namespace com.PelraVo.Controls
         {
             if (timer != null) { timer.Close(); }
             timer = new System.Timers.Timer(150);
+            timer.SynchronizingObject = this; //在控件的线程上触发
             timer.Elapsed += new System.Timers.ElapsedEventHandler(delegate(object src, System.Timers.ElapsedEventArgs evt)
             {
                 rgbValue -= (256 - rgbValue);
@@ -163,6 +165,7 @@ namespace com.PelraVo.Controls
             IsEnterControl = false;
             if (timer != null) { timer.Close(); }
             timer = new System.Timers.Timer(10);
+            timer.SynchronizingObject = this; //在控件的线程上触发
             timer.AutoReset = true;
             timer.Elapsed += new System.Timers.ElapsedEventHandler(delegate(object src, System.Timers.ElapsedEventArgs evt)
             {
@@ -179,6 +182,7 @@ namespace com.PelraVo.Controls
             XMouseY = Cursor.Position.Y;
             if (timer != null) { timer.Close(); timer = null; }
             timer = new System.Timers.Timer(1);
+            timer.SynchronizingObject = this; //在控件的线程上触发
             timer.AutoReset = true;
             timer.Elapsed += new System.Timers.ElapsedEventHandler(delegate(object src, System.Timers.ElapsedEventArgs evt)
             {
