@@ -52,6 +52,12 @@ namespace DraveVik
 
         public delegate void CopyFile_Delegate();
 
+        //复制线程是否还在运行
+        private bool IsCopying
+        {
+            get { return this.threadCopy != null && this.threadCopy.IsAlive; }
+        }
+
 
         //在复制线程上运行：界面的改动都交给窗体的线程
         public void CopyFile(string FormerFile, string ToFile, int TranSize, ProgressBar progressBar1)
@@ -166,7 +172,7 @@ namespace DraveVik
         {
             try
             {
-                if (this.threadCopy != null && this.threadCopy.IsAlive)
+                if (this.IsCopying)
                 {
                     return; //上一次复制还没有完成
                 }
@@ -201,7 +207,7 @@ namespace DraveVik
         {
             try
             {
-                if (this.threadCopy != null && this.threadCopy.IsAlive)
+                if (this.IsCopying)
                 {
                     return; //上一次复制还没有完成
                 }
@@ -231,7 +237,7 @@ namespace DraveVik
 
         private void frmBackup_FormClosing(object sender, FormClosingEventArgs e)
         {
-            e.Cancel = this.threadCopy != null && this.threadCopy.IsAlive; //复制未完成时不关闭，复制线程还要更新进度条
+            e.Cancel = this.IsCopying; //复制未完成时不关闭，复制线程还要更新进度条
         }
 
         protected override void Dispose(bool disposing)
