@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DraveVik.Model;
 
@@ -43,25 +42,21 @@ namespace DraveVik
 
 		private Button btnClose;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public frmNoteEdit()
 		{
 			InitializeComponent();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetUserInfo(TUser user)
 		{
 			this.user = user;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetInfo(Memo m)
 		{
 			this.m = m;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void frmNoteEdit_Load(object sender, EventArgs e)
 		{
 			try
@@ -101,13 +96,11 @@ namespace DraveVik
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnClose_Click(object sender, EventArgs e)
 		{
 			Close();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnSave_Click(object sender, EventArgs e)
 		{
 			try
@@ -139,14 +132,12 @@ namespace DraveVik
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void lblremark_CheckedChanged(object sender, EventArgs e)
 		{
 		}
 
 		public event setMemo setMemoInfo;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null)
@@ -156,7 +147,6 @@ namespace DraveVik
 			base.Dispose(disposing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
 			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(frmNoteEdit));
