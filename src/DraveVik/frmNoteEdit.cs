@@ -14,7 +14,7 @@ namespace DraveVik
 
 		private TUser user = new TUser();
 
-		private Memo m = new Memo();
+		private Memo memo = new Memo();
 
 		private IContainer components;
 
@@ -52,9 +52,9 @@ namespace DraveVik
 			this.user = user;
 		}
 
-		public void SetInfo(Memo m)
+		public void SetInfo(Memo memo)
 		{
-			this.m = m;
+			this.memo = memo;
 		}
 
 		private void frmNoteEdit_Load(object sender, EventArgs e)
@@ -71,9 +71,9 @@ namespace DraveVik
 					cmbCatagory.Items.Add(dataTable.Rows[i][0].ToString());
 				}
 				cmbCatagory.SelectedIndex = -1;
-				txtTitle.Text = m.memoTitle;
-				cmbCatagory.Text = m.memocata;
-				if (m.memoisNote == 1)
+				txtTitle.Text = memo.memoTitle;
+				cmbCatagory.Text = memo.memocata;
+				if (memo.memoisNote == 1)
 				{
 					chkisNote.Checked = true;
 				}
@@ -81,7 +81,7 @@ namespace DraveVik
 				{
 					chkisNote.Checked = false;
 				}
-				if (m.memoisText == 1)
+				if (memo.memoisText == 1)
 				{
 					chkisText.Checked = true;
 				}
@@ -105,25 +105,25 @@ namespace DraveVik
 		{
 			try
 			{
-				m.memoTitle = txtTitle.Text;
-				m.memocata = cmbCatagory.Text;
+				memo.memoTitle = txtTitle.Text;
+				memo.memocata = cmbCatagory.Text;
 				if (chkisNote.Checked)
 				{
-					m.memoisNote = 1;
+					memo.memoisNote = 1;
 				}
 				else
 				{
-					m.memoisNote = 0;
+					memo.memoisNote = 0;
 				}
 				if (chkisText.Checked)
 				{
-					m.memoisText = 1;
+					memo.memoisText = 1;
 				}
 				else
 				{
-					m.memoisText = 0;
+					memo.memoisText = 0;
 				}
-				setMemoInfo(m);
+				setMemoInfo(memo);
 				base.DialogResult = DialogResult.OK;
 			}
 			catch (Exception ex)
