@@ -132,7 +132,7 @@ namespace DraveVik
 			}
 		}
 
-		private void lblremark_CheckedChanged(object sender, EventArgs e)
+		private void txtTitle_TextChanged(object sender, EventArgs e)
 		{
 		}
 
@@ -206,7 +206,7 @@ namespace DraveVik
 			txtTitle.Name = "txtTitle";
 			txtTitle.Size = new System.Drawing.Size(255, 21);
 			txtTitle.TabIndex = 3;
-			txtTitle.TextChanged += new System.EventHandler(lblremark_CheckedChanged);
+			txtTitle.TextChanged += new System.EventHandler(txtTitle_TextChanged);
 			label1.Anchor = System.Windows.Forms.AnchorStyles.None;
 			label1.AutoSize = true;
 			label1.BackColor = System.Drawing.Color.Transparent;
