@@ -162,8 +162,8 @@ namespace DraveVik
                 memoAlarm.updatedate = TDate.getNowDateTime();
                 memoAlarm.updateuser = user.username;
 
-                string saalrtdate = dtpDate.Value.ToString(StringTable.StringTable.GetMessage(1936));
-                string saalrttime = "";
+                string alarmDate = dtpDate.Value.ToString(StringTable.StringTable.GetMessage(1936));
+                string alarmTime = "";
                 string HourS;
                 string MinuteS;
                 {
@@ -179,13 +179,13 @@ namespace DraveVik
                         MinuteS = "0" + MinuteS;
                     }
 
-                    saalrttime = saalrttime + HourS + ":" + MinuteS + ":00";
-                    memoAlarm.alarmtime = saalrttime;
+                    alarmTime = alarmTime + HourS + ":" + MinuteS + ":00";
+                    memoAlarm.alarmtime = alarmTime;
                     switch (cboRepeatType.SelectedIndex)
                     {
                         case 0:
                             {
-                                var myalarm = DateTime.Parse(saalrtdate + " " + saalrttime);
+                                var myalarm = DateTime.Parse(alarmDate + " " + alarmTime);
                                 var mynow = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd HH:mm:00"));
                                 if (myalarm.CompareTo(mynow) <= 0)
                                 {
@@ -194,7 +194,7 @@ namespace DraveVik
                                 }
 
                                 memoAlarm.alarmtype = 1;
-                                memoAlarm.alarmdate = saalrtdate;
+                                memoAlarm.alarmdate = alarmDate;
                                 memoAlarm.Add();
                                 break;
                             }
@@ -327,7 +327,7 @@ namespace DraveVik
                         case 3:
                             {
                                 memoAlarm.alarmtype = 5;
-                                memoAlarm.alarmdate = saalrtdate;
+                                memoAlarm.alarmdate = alarmDate;
                                 memoAlarm.Add();
                                 break;
                             }
