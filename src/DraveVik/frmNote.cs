@@ -120,30 +120,28 @@ namespace DraveVik
 
         private string getLabelText(string text, Font f, int width)
         {
-            string s = text;
-            int w = width;
-            Size sz = TextRenderer.MeasureText(s, f);
-            string ss = "";
-            if (w <= sz.Width)
+            Size sz = TextRenderer.MeasureText(text, f);
+            string shown = "";
+            if (width <= sz.Width)
             {
                 int i = 4;
 
 
                 do
                 {
-                    ss = TString.getConstStr(s, i, Encoding.Default.BodyName);
+                    shown = TString.getConstStr(text, i, Encoding.Default.BodyName);
                     i++;
-                    sz = TextRenderer.MeasureText(ss, f);
+                    sz = TextRenderer.MeasureText(shown, f);
 
-                } while (w > sz.Width);
-                ss = TString.getConstStr(s, i - 2, Encoding.Default.BodyName);
+                } while (width > sz.Width);
+                shown = TString.getConstStr(text, i - 2, Encoding.Default.BodyName);
 
             }
             else
             {
-                ss = s;
+                shown = text;
             }
-            return ss;
+            return shown;
         }
 
         private void frmNote_Load(object sender, EventArgs e)
