@@ -216,16 +216,15 @@ namespace DraveVik
                 {
                     if (mMemo != null)
                     {
-                        string ss = mMemo.memoTitle;
-                        this.label1.Text = getLabelText(ss, this.label1.Font, this.Width - 25);
-                        string ss2 = Encoding.Default.GetString(mMemo.memocontent);
+                        this.label1.Text = getLabelText(mMemo.memoTitle, this.label1.Font, this.Width - 25);
+                        string content = Encoding.Default.GetString(mMemo.memocontent);
                         if (mMemo.memoisText == 1)
                         {
-                            this.richTextBoxTM1.Text = ss2;
+                            this.richTextBoxTM1.Text = content;
                         }
                         else
                         {
-                            this.richTextBoxTM1.Rtf = ss2;
+                            this.richTextBoxTM1.Rtf = content;
                         }
                     }
                 }
@@ -308,8 +307,7 @@ namespace DraveVik
             {
                 if (!_isNew)
                 {
-                    string ss = mMemo.memoTitle;
-                    this.label1.Text = getLabelText(ss, this.label1.Font, this.Width - 25);
+                    this.label1.Text = getLabelText(mMemo.memoTitle, this.label1.Font, this.Width - 25);
                 }
                 else
                 {
