@@ -607,7 +607,7 @@ namespace DraveVik
             }
         }
 
-        private void toolStripMenuItem26_Click(object sender, LinkClickedEventArgs e)
+        private void richTextBoxTM1_LinkClicked(object sender, LinkClickedEventArgs e)
         {
             try
             {
@@ -1249,7 +1249,7 @@ namespace DraveVik
             this.richTextBoxTM1.Size = new System.Drawing.Size(232, 198);
             this.richTextBoxTM1.TabIndex = 0;
             this.richTextBoxTM1.Text = "";
-            this.richTextBoxTM1.LinkClicked += new System.Windows.Forms.LinkClickedEventHandler(this.toolStripMenuItem26_Click);
+            this.richTextBoxTM1.LinkClicked += new System.Windows.Forms.LinkClickedEventHandler(this.richTextBoxTM1_LinkClicked);
             this.richTextBoxTM1.TextChanged += new System.EventHandler(this.richTextBoxTM1_TextChanged);
             // 
             // contextMenuStrip2
