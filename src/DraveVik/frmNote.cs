@@ -65,10 +65,10 @@ namespace DraveVik
             mUser = user;
         }
 
-        public void SetInfo(Memo m, bool _isNew)
+        public void SetInfo(Memo m, bool isNew)
         {
             this.mMemo = m;
-            this._isNew = _isNew;
+            this._isNew = isNew;
         }
 
         protected override CreateParams CreateParams
