@@ -353,8 +353,8 @@ namespace DraveVik
             {
                 if (richTextBoxTM1.Text != "" && _isSaved)
                 {
-                    DialogResult x = TMsgBox.showAskYesNoCancelTip(StringTable.StringTable.GetMessage(15744));
-                    if (x == DialogResult.Yes)
+                    DialogResult answer = TMsgBox.showAskYesNoCancelTip(StringTable.StringTable.GetMessage(15744));
+                    if (answer == DialogResult.Yes)
                     {
                         if (string.IsNullOrEmpty(mMemo.memocata) || string.IsNullOrEmpty(mMemo.memoTitle))
                         {
@@ -396,7 +396,7 @@ namespace DraveVik
                         m_ConfigFile.Save();
                         AnimateWindow(this.Handle, 300, AW_HIDE | AW_CENTER);
                     }
-                    else if (x == DialogResult.No)
+                    else if (answer == DialogResult.No)
                     {
                         e.Cancel = false;
                         m_ConfigFile.Width = Width;
