@@ -26,7 +26,7 @@ namespace DraveVik
     {
         private TUser mUser = new TUser();
         private bool _isReadOnly;
-        private bool _isSaved;
+        private bool _isModified;
         private Memo mMemo = new Memo();
         private bool _isNew;
 
@@ -228,7 +228,7 @@ namespace DraveVik
                         }
                     }
                 }
-                _isSaved = false;
+                _isModified = false;
             }
             catch (Exception ex)
             {
@@ -351,7 +351,7 @@ namespace DraveVik
         {
             try
             {
-                if (richTextBoxTM1.Text != "" && _isSaved)
+                if (richTextBoxTM1.Text != "" && _isModified)
                 {
                     DialogResult answer = TMsgBox.showAskYesNoCancelTip(StringTable.StringTable.GetMessage(15744));
                     if (answer == DialogResult.Yes)
@@ -555,7 +555,7 @@ namespace DraveVik
                 f.SetInfo(this.mMemo);
                 f.setMemoInfo += new frmNoteEdit.setMemo(delegate (Memo m) { this.mMemo = m; this.label1.Text = getLabelText(m.memoTitle, this.label1.Font, this.Width - 25); });
                 f.ShowDialog();
-                _isSaved = true;
+                _isModified = true;
             }
             catch (Exception ex)
             {
@@ -599,7 +599,7 @@ namespace DraveVik
                 {
                     mMemo.Update();
                 }
-                _isSaved = false;
+                _isModified = false;
             }
             catch (Exception ex)
             {
@@ -947,7 +947,7 @@ namespace DraveVik
 
         private void richTextBoxTM1_TextChanged(object sender, EventArgs e)
         {
-            this._isSaved = true;
+            this._isModified = true;
         }
 
         private void toolStripMenuItem33_Click(object sender, EventArgs e)
