@@ -251,7 +251,7 @@ namespace DraveVik
             this.Close();
         }
 
-        private void richTextBoxScrollBar1_MouseDown(object sender, MouseEventArgs e)
+        private void flowLayoutPanel1_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -261,7 +261,7 @@ namespace DraveVik
             }
         }
 
-        private void richTextBoxScrollBar1_MouseUp(object sender, MouseEventArgs e)
+        private void flowLayoutPanel1_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -270,7 +270,7 @@ namespace DraveVik
             }
         }
 
-        private void richTextBoxScrollBar1_MouseMove(object sender, MouseEventArgs e)
+        private void flowLayoutPanel1_MouseMove(object sender, MouseEventArgs e)
         {
             if (!_isReadOnly)
             {
@@ -1047,9 +1047,9 @@ namespace DraveVik
             this.flowLayoutPanel1.Size = new System.Drawing.Size(232, 25);
             this.flowLayoutPanel1.TabIndex = 3;
             this.flowLayoutPanel1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.frmNote_MouseDoubleClick);
-            this.flowLayoutPanel1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.richTextBoxScrollBar1_MouseDown);
-            this.flowLayoutPanel1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.richTextBoxScrollBar1_MouseMove);
-            this.flowLayoutPanel1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.richTextBoxScrollBar1_MouseUp);
+            this.flowLayoutPanel1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.flowLayoutPanel1_MouseDown);
+            this.flowLayoutPanel1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.flowLayoutPanel1_MouseMove);
+            this.flowLayoutPanel1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.flowLayoutPanel1_MouseUp);
             // 
             // contextMenuStrip1
             // 
