@@ -160,12 +160,12 @@ namespace DraveVik
             txtCustomBackground.Text = Default;
         }
 
-        private void btnSetClearCustomZoomIn_Click(object sender, EventArgs e)
+        private void btnClearCustomPicZoomInIcon_Click(object sender, EventArgs e)
         {
             numNoteShowLineCount.Value = new decimal(10);
         }
 
-        private void btnLocateCustomZoomIn_Click(object sender, EventArgs e)
+        private void btnLocateCustomTitleBgIcon_Click(object sender, EventArgs e)
         {
             String filter = "";
             ArrayList paths = TDialog.ShowOpenFileDialogs("选择图片文件", filter, false);
@@ -184,7 +184,7 @@ namespace DraveVik
             }
         }
 
-        private void btnRemoveCustomPicZoomIn_Click(object sender, EventArgs e)
+        private void btnClearCustomTitleBgIcon_Click(object sender, EventArgs e)
         {
             String Default = "//skin//titlebg.png";
             Default = TSystemInfo.getCurrentDirWithout() + Default;
@@ -288,7 +288,7 @@ namespace DraveVik
             btnClearCustomTitleBgIcon.TabIndex = 33;
             btnClearCustomTitleBgIcon.Text = "默认";
             btnClearCustomTitleBgIcon.UseVisualStyleBackColor = true;
-            btnClearCustomTitleBgIcon.Click += btnRemoveCustomPicZoomIn_Click;
+            btnClearCustomTitleBgIcon.Click += btnClearCustomTitleBgIcon_Click;
             // 
             // btnLocateCustomTitleBgIcon
             // 
@@ -298,7 +298,7 @@ namespace DraveVik
             btnLocateCustomTitleBgIcon.TabIndex = 32;
             btnLocateCustomTitleBgIcon.Text = "选择";
             btnLocateCustomTitleBgIcon.UseVisualStyleBackColor = true;
-            btnLocateCustomTitleBgIcon.Click += btnLocateCustomZoomIn_Click;
+            btnLocateCustomTitleBgIcon.Click += btnLocateCustomTitleBgIcon_Click;
             // 
             // txtCustomTitleBgIcon
             // 
@@ -334,7 +334,7 @@ namespace DraveVik
             btnClearCustomPicZoomInIcon.TabIndex = 28;
             btnClearCustomPicZoomInIcon.Text = "默认";
             btnClearCustomPicZoomInIcon.UseVisualStyleBackColor = true;
-            btnClearCustomPicZoomInIcon.Click += btnSetClearCustomZoomIn_Click;
+            btnClearCustomPicZoomInIcon.Click += btnClearCustomPicZoomInIcon_Click;
             // 
             // btnLocateCustomPicZoomIn
             // 
@@ -395,7 +395,7 @@ namespace DraveVik
             // btnSetDefaultTitleFgColor
             // 
             btnSetDefaultTitleFgColor.Location = new Point(287, 44);
-            btnSetDefaultTitleFgColor.Name = "btnCustomTitleForeColor";
+            btnSetDefaultTitleFgColor.Name = "btnSetDefaultTitleFgColor";
             btnSetDefaultTitleFgColor.Size = new Size(47, 23);
             btnSetDefaultTitleFgColor.TabIndex = 12;
             btnSetDefaultTitleFgColor.Text = "默认";
@@ -405,7 +405,7 @@ namespace DraveVik
             // btnCustomTitleForeColor
             // 
             btnCustomTitleForeColor.Location = new Point(230, 44);
-            btnCustomTitleForeColor.Name = "btnCustomTitleBgColor";
+            btnCustomTitleForeColor.Name = "btnCustomTitleForeColor";
             btnCustomTitleForeColor.Size = new Size(49, 23);
             btnCustomTitleForeColor.TabIndex = 11;
             btnCustomTitleForeColor.Text = "选择";
@@ -434,7 +434,7 @@ namespace DraveVik
             // btnSetDefaultTitleBgColor
             // 
             btnSetDefaultTitleBgColor.Location = new Point(287, 15);
-            btnSetDefaultTitleBgColor.Name = "btnSetDefaultTitleFgColor";
+            btnSetDefaultTitleBgColor.Name = "btnSetDefaultTitleBgColor";
             btnSetDefaultTitleBgColor.Size = new Size(47, 23);
             btnSetDefaultTitleBgColor.TabIndex = 10;
             btnSetDefaultTitleBgColor.Text = "默认";
@@ -444,7 +444,7 @@ namespace DraveVik
             // btnSetDefaultMainBgColor
             // 
             btnSetDefaultMainBgColor.Location = new Point(286, 102);
-            btnSetDefaultMainBgColor.Name = "btnSetDefaultTitleBgColor";
+            btnSetDefaultMainBgColor.Name = "btnSetDefaultMainBgColor";
             btnSetDefaultMainBgColor.Size = new Size(47, 23);
             btnSetDefaultMainBgColor.TabIndex = 8;
             btnSetDefaultMainBgColor.Text = "默认";
@@ -454,7 +454,7 @@ namespace DraveVik
             // btnCustomTitleBgColor
             // 
             btnCustomTitleBgColor.Location = new Point(230, 15);
-            btnCustomTitleBgColor.Name = "btnCustomMainBgColor";
+            btnCustomTitleBgColor.Name = "btnCustomTitleBgColor";
             btnCustomTitleBgColor.Size = new Size(49, 23);
             btnCustomTitleBgColor.TabIndex = 9;
             btnCustomTitleBgColor.Text = "选择";
@@ -464,7 +464,7 @@ namespace DraveVik
             // btnCustomMainBgColor
             // 
             btnCustomMainBgColor.Location = new Point(229, 102);
-            btnCustomMainBgColor.Name = "btnSetDefaultMainBgColor";
+            btnCustomMainBgColor.Name = "btnCustomMainBgColor";
             btnCustomMainBgColor.Size = new Size(49, 23);
             btnCustomMainBgColor.TabIndex = 7;
             btnCustomMainBgColor.Text = "选择";

@@ -200,7 +200,7 @@ namespace DraveVik.Tests
                 Tuple.Create<Form, string, string>(sys, "button3_Click", "txtNAVBGPath"),
                 Tuple.Create<Form, string, string>(sys, "button2_Click_2", "txtStatusBGPath"),
                 Tuple.Create<Form, string, string>(note, "btnRemoveCustomBackground_Click", "txtCustomBackground"),
-                Tuple.Create<Form, string, string>(note, "btnRemoveCustomPicZoomIn_Click", "txtCustomTitleBgIcon"),
+                Tuple.Create<Form, string, string>(note, "btnClearCustomTitleBgIcon_Click", "txtCustomTitleBgIcon"),
             };
             foreach (var b in buttons)
             {
