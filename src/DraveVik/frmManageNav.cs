@@ -1164,72 +1164,72 @@ namespace DraveVik
 
 		private void picFirst_MouseEnter(object sender, EventArgs e)
 		{
-			picFirst.Image = Properties.Resources.kxB6J29Yts();
+			picFirst.Image = Properties.Resources.nav_first_hover;
 		}
 
 		private void picFirst_MouseLeave(object sender, EventArgs e)
 		{
-			picFirst.Image = Properties.Resources.yh16PVWoDC();
+			picFirst.Image = Properties.Resources.nav_first;
 		}
 
 		private void picPrevious_MouseEnter(object sender, EventArgs e)
 		{
-			picPrevious.Image = Properties.Resources.SvT6va1JxA();
+			picPrevious.Image = Properties.Resources.nav_previous_hover;
 		}
 
 		private void picPrevious_MouseLeave(object sender, EventArgs e)
 		{
-			picPrevious.Image = Properties.Resources.vsE6fjVhJE();
+			picPrevious.Image = Properties.Resources.nav_previous;
 		}
 
 		private void picNext_MouseEnter(object sender, EventArgs e)
 		{
-			picNext.Image = Properties.Resources.DLtCt95OVV();
+			picNext.Image = Properties.Resources.nav_next_hover;
 		}
 
 		private void picNext_MouseLeave(object sender, EventArgs e)
 		{
-			picNext.Image = Properties.Resources.q8f6EjS0tF();
+			picNext.Image = Properties.Resources.nav_next;
 		}
 
 		private void picLast_MouseEnter(object sender, EventArgs e)
 		{
-			picLast.Image = Properties.Resources.pM3RoheAX0();
+			picLast.Image = Properties.Resources.nav_last_hover;
 		}
 
 		private void picLast_MouseLeave(object sender, EventArgs e)
 		{
-			picLast.Image = Properties.Resources.fgHRWnZYpQ();
+			picLast.Image = Properties.Resources.nav_last;
 		}
 
 		private void picAdd_MouseEnter(object sender, EventArgs e)
 		{
-			picAdd.Image = Properties.Resources.KPuRR5Wbtt();
+			picAdd.Image = Properties.Resources.nav_add_hover;
 		}
 
 		private void picAdd_MouseLeave(object sender, EventArgs e)
 		{
-			picAdd.Image = Properties.Resources.RK5Rl7GcSA();
+			picAdd.Image = Properties.Resources.nav_add;
 		}
 
 		private void picRefresh_MouseEnter(object sender, EventArgs e)
 		{
-			picRefresh.Image = Properties.Resources.Afg63NTSKP();
+			picRefresh.Image = Properties.Resources.nav_refresh_hover;
 		}
 
 		private void picRefresh_MouseLeave(object sender, EventArgs e)
 		{
-			picRefresh.Image = Properties.Resources.BEh6VkCkyC();
+			picRefresh.Image = Properties.Resources.nav_refresh;
 		}
 
 		private void picSearch_MouseEnter(object sender, EventArgs e)
 		{
-			picSearch.Image = Properties.Resources.LwO6HKrfSP();
+			picSearch.Image = Properties.Resources.nav_search_hover;
 		}
 
 		private void picSearch_MouseLeave(object sender, EventArgs e)
 		{
-			picSearch.Image = Properties.Resources.Nb6RzY9opp();
+			picSearch.Image = Properties.Resources.nav_search;
 		}
 
 		private void tsmiSetPassword_Click(object sender, EventArgs e)
@@ -1535,7 +1535,7 @@ namespace DraveVik
 			pnlNav.TabIndex = 1;
 			pnlNav.MouseEnter += pnlNav_MouseEnter;
 			picSearch.BackColor = System.Drawing.Color.Transparent;
-			picSearch.Image = Properties.Resources.Nb6RzY9opp();
+			picSearch.Image = Properties.Resources.nav_search;
 			picSearch.Location = new System.Drawing.Point(239, 5);
 			picSearch.Name = StringTable.StringTable.GetMessage(15290);
 			picSearch.Size = new System.Drawing.Size(20, 20);
@@ -1547,7 +1547,7 @@ namespace DraveVik
 			picSearch.MouseHover += picSearch_MouseHover;
 			picSearch.MouseLeave += picSearch_MouseLeave;
 			picRefresh.BackColor = System.Drawing.Color.Transparent;
-			picRefresh.Image = Properties.Resources.BEh6VkCkyC();
+			picRefresh.Image = Properties.Resources.nav_refresh;
 			picRefresh.Location = new System.Drawing.Point(132, 7);
 			picRefresh.Name = StringTable.StringTable.GetMessage(15308);
 			picRefresh.Size = new System.Drawing.Size(16, 16);
@@ -1567,7 +1567,7 @@ namespace DraveVik
 			txtSearch.Enter += txtSearch_Enter;
 			txtSearch.Leave += txtSearch_Leave;
 			picAdd.BackColor = System.Drawing.Color.Transparent;
-			picAdd.Image = Properties.Resources.RK5Rl7GcSA();
+			picAdd.Image = Properties.Resources.nav_add;
 			picAdd.Location = new System.Drawing.Point(108, 7);
 			picAdd.Name = StringTable.StringTable.GetMessage(15356);
 			picAdd.Size = new System.Drawing.Size(16, 16);
@@ -1579,7 +1579,7 @@ namespace DraveVik
 			picAdd.MouseHover += picAdd_MouseHover;
 			picAdd.MouseLeave += picAdd_MouseLeave;
 			picLast.BackColor = System.Drawing.Color.Transparent;
-			picLast.Image = Properties.Resources.fgHRWnZYpQ();
+			picLast.Image = Properties.Resources.nav_last;
 			picLast.Location = new System.Drawing.Point(82, 5);
 			picLast.Name = StringTable.StringTable.GetMessage(15372);
 			picLast.Size = new System.Drawing.Size(20, 20);
@@ -1591,7 +1591,7 @@ namespace DraveVik
 			picLast.MouseHover += picLast_MouseHover;
 			picLast.MouseLeave += picLast_MouseLeave;
 			picNext.BackColor = System.Drawing.Color.Transparent;
-			picNext.Image = Properties.Resources.q8f6EjS0tF();
+			picNext.Image = Properties.Resources.nav_next;
 			picNext.Location = new System.Drawing.Point(56, 5);
 			picNext.Name = StringTable.StringTable.GetMessage(15390);
 			picNext.Size = new System.Drawing.Size(20, 20);
@@ -1603,7 +1603,7 @@ namespace DraveVik
 			picNext.MouseHover += picNext_MouseHover;
 			picNext.MouseLeave += picNext_MouseLeave;
 			picPrevious.BackColor = System.Drawing.Color.Transparent;
-			picPrevious.Image = Properties.Resources.vsE6fjVhJE();
+			picPrevious.Image = Properties.Resources.nav_previous;
 			picPrevious.Location = new System.Drawing.Point(30, 5);
 			picPrevious.Name = StringTable.StringTable.GetMessage(15408);
 			picPrevious.Size = new System.Drawing.Size(20, 20);
@@ -1615,7 +1615,7 @@ namespace DraveVik
 			picPrevious.MouseHover += picPrevious_MouseHover;
 			picPrevious.MouseLeave += picPrevious_MouseLeave;
 			picFirst.BackColor = System.Drawing.Color.Transparent;
-			picFirst.Image = Properties.Resources.yh16PVWoDC();
+			picFirst.Image = Properties.Resources.nav_first;
 			picFirst.Location = new System.Drawing.Point(4, 5);
 			picFirst.Name = StringTable.StringTable.GetMessage(15426);
 			picFirst.Size = new System.Drawing.Size(20, 20);
@@ -1655,7 +1655,7 @@ namespace DraveVik
 			txtSelectedGuid.TabIndex = 9;
 			txtSelectedGuid.Visible = false;
 			picLogo.BackColor = System.Drawing.Color.Transparent;
-			picLogo.Image = Properties.Resources.rdj6untLNS();
+			picLogo.Image = Properties.Resources.logo;
 			picLogo.Location = new System.Drawing.Point(6, 6);
 			picLogo.Name = StringTable.StringTable.GetMessage(15500);
 			picLogo.Size = new System.Drawing.Size(16, 16);
@@ -1663,7 +1663,7 @@ namespace DraveVik
 			picLogo.TabIndex = 8;
 			picLogo.TabStop = false;
 			picClose.BackColor = System.Drawing.Color.Transparent;
-			picClose.Image = Properties.Resources.k7eRZ6TJqL();
+			picClose.Image = Properties.Resources.CloseImage;
 			picClose.Location = new System.Drawing.Point(245, 2);
 			picClose.Name = StringTable.StringTable.GetMessage(15524);
 			picClose.Size = new System.Drawing.Size(13, 13);

@@ -82,22 +82,21 @@ namespace DraveVik.Properties
 		internal static Bitmap underline => GetBitmap("underline");
 		internal static Bitmap undo => GetBitmap("undo");
 
-		internal static Bitmap yh16PVWoDC() => GetBitmap("nav_first");	// 首页
-		internal static Bitmap kxB6J29Yts() => GetBitmap("nav_first_hover");	// 首页(鼠标经过)
-		internal static Bitmap vsE6fjVhJE() => GetBitmap("nav_previous");	// 上一页
-		internal static Bitmap SvT6va1JxA() => GetBitmap("nav_previous_hover");	// 上一页(鼠标经过)
-		internal static Bitmap q8f6EjS0tF() => GetBitmap("nav_next");	// 下一页
-		internal static Bitmap DLtCt95OVV() => GetBitmap("nav_next_hover");	// 下一页(鼠标经过)
-		internal static Bitmap fgHRWnZYpQ() => GetBitmap("nav_last");	// 末页
-		internal static Bitmap pM3RoheAX0() => GetBitmap("nav_last_hover");	// 末页(鼠标经过)
-		internal static Bitmap RK5Rl7GcSA() => GetBitmap("nav_add");	// 新增
-		internal static Bitmap KPuRR5Wbtt() => GetBitmap("nav_add_hover");	// 新增(鼠标经过)
-		internal static Bitmap BEh6VkCkyC() => GetBitmap("nav_refresh");	// 刷新
-		internal static Bitmap Afg63NTSKP() => GetBitmap("nav_refresh_hover");	// 刷新(鼠标经过)
-		internal static Bitmap Nb6RzY9opp() => GetBitmap("nav_search");	// 搜索
-		internal static Bitmap LwO6HKrfSP() => GetBitmap("nav_search_hover");	// 搜索(鼠标经过)
-		internal static Bitmap rdj6untLNS() => GetBitmap("logo");	// 主窗口标志
-		internal static Bitmap k7eRZ6TJqL() => GetBitmap("CloseImage");	// 主窗口关闭
+		internal static Bitmap nav_first => GetBitmap("nav_first");	// 首页
+		internal static Bitmap nav_first_hover => GetBitmap("nav_first_hover");	// 首页(鼠标经过)
+		internal static Bitmap nav_previous => GetBitmap("nav_previous");	// 上一页
+		internal static Bitmap nav_previous_hover => GetBitmap("nav_previous_hover");	// 上一页(鼠标经过)
+		internal static Bitmap nav_next => GetBitmap("nav_next");	// 下一页
+		internal static Bitmap nav_next_hover => GetBitmap("nav_next_hover");	// 下一页(鼠标经过)
+		internal static Bitmap nav_last => GetBitmap("nav_last");	// 末页
+		internal static Bitmap nav_last_hover => GetBitmap("nav_last_hover");	// 末页(鼠标经过)
+		internal static Bitmap nav_add => GetBitmap("nav_add");	// 新增
+		internal static Bitmap nav_add_hover => GetBitmap("nav_add_hover");	// 新增(鼠标经过)
+		internal static Bitmap nav_refresh => GetBitmap("nav_refresh");	// 刷新
+		internal static Bitmap nav_refresh_hover => GetBitmap("nav_refresh_hover");	// 刷新(鼠标经过)
+		internal static Bitmap nav_search => GetBitmap("nav_search");	// 搜索
+		internal static Bitmap nav_search_hover => GetBitmap("nav_search_hover");	// 搜索(鼠标经过)
+		internal static Bitmap logo => GetBitmap("logo");	// 主窗口标志
 		internal static Bitmap SaveButtonImage() => GetBitmap("save");	// 保存按钮
 		internal static Bitmap CloseButtonImage() => GetBitmap("exit");	// 关闭按钮
 	}
