@@ -31,7 +31,7 @@ namespace DraveVik.Tests
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             Redirect(typeof(TConst), "DBPath", Path.Combine(dir, "db"));
             Redirect(typeof(TConst), "DBFile", Path.Combine(TConst.DBPath, "zy.db"));
-            Redirect(typeof(TConst), "DBConnectString", "data source=" + TConst.DBFile + ";password=" + TConst.connectionOptions);
+            Redirect(typeof(TConst), "DBConnectString", "data source=" + TConst.DBFile + ";password=" + TConst.DBPassword);
             Redirect(typeof(com.PelraVo.Common.TConfigFile), "mFile", Path.Combine(dir, "config.ini"));
             if (Directory.Exists(TConst.DBPath)) Directory.Delete(TConst.DBPath, true);
             File.Delete(Path.Combine(dir, "config.ini"));

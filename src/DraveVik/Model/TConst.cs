@@ -7,9 +7,9 @@ namespace DraveVik.Model
         //数据库文件，含文件名
         public static readonly string DBFile = System.IO.Path.Combine(DBPath, "zy.db");
         //数据库文件密码
-        public static readonly string connectionOptions = "YOUR_DB_PASSWORD";
+        public static readonly string DBPassword = "YOUR_DB_PASSWORD";
         //数据库文件连接串
-        public static readonly string DBConnectString = @"data source=" + DBFile + @";password=" + connectionOptions;
+        public static readonly string DBConnectString = @"data source=" + DBFile + @";password=" + DBPassword;
 
         //程序名称
         public static readonly string ProgramName = "一微笔记";
