@@ -141,9 +141,9 @@ namespace DraveVik
 
                     try
                     {
-                        bool flag = false;
-                        Ouser = TUser.UserLogin(this.txtUser.Text.Trim(), this.txtPwd.Text.Trim(), out flag);
-                        if (flag)
+                        bool isOK = false;
+                        Ouser = TUser.UserLogin(this.txtUser.Text.Trim(), this.txtPwd.Text.Trim(), out isOK);
+                        if (isOK)
                         {
                             if (chkSave.Checked)
                             {
@@ -267,18 +267,18 @@ namespace DraveVik
                 mLoginTimes--;
 
                 //验证
-                TUser obj = TUser.UserInfo(userName);
-                if (obj == null)
+                TUser user = TUser.UserInfo(userName);
+                if (user == null)
                 {
                     this.patternLock.UnLockReset();
                     TMsgBox.showMsg("用户名或密码错误！");
                     return;
                 }
 
-                pwd = pwd + obj.userpswsalt;
+                pwd = pwd + user.userpswsalt;
                 pwd = TMd5.MD5(pwd);
                 //是否相等判断
-                if (pwd == obj.userpswimg)                //登陆成功
+                if (pwd == user.userpswimg)                //登陆成功
                 {
                     if (chkSave.Checked)
                     {
@@ -291,7 +291,7 @@ namespace DraveVik
                         mCfg.Save();
                     }
 
-                    Ouser = obj;
+                    Ouser = user;
                     this.DialogResult = System.Windows.Forms.DialogResult.OK;
                 }
                 else
