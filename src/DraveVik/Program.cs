@@ -31,7 +31,7 @@ namespace DraveVik
             if (login.ShowDialog() == DialogResult.OK)
             {
                 frmManageNav nav = new frmManageNav();
-                nav.SetUserInfo(login.Ouser);
+                nav.SetUserInfo(login.LoggedInUser);
                 Application.Run(nav);
             }
         }

@@ -15,7 +15,7 @@ namespace DraveVik
     {
         private TUser mUser = null;
 
-        public TUser Ouser;
+        public TUser LoggedInUser;
         private TConfigFile mCfg;
         private int mLoginTimes = 3;
 
@@ -142,7 +142,7 @@ namespace DraveVik
                     try
                     {
                         bool isOK = false;
-                        Ouser = TUser.UserLogin(this.txtUser.Text.Trim(), this.txtPwd.Text.Trim(), out isOK);
+                        LoggedInUser = TUser.UserLogin(this.txtUser.Text.Trim(), this.txtPwd.Text.Trim(), out isOK);
                         if (isOK)
                         {
                             if (chkSave.Checked)
@@ -291,7 +291,7 @@ namespace DraveVik
                         mCfg.Save();
                     }
 
-                    Ouser = user;
+                    LoggedInUser = user;
                     this.DialogResult = System.Windows.Forms.DialogResult.OK;
                 }
                 else

@@ -62,7 +62,7 @@ namespace DraveVik.Tests
             Ui.Get<CheckBox>(form, "chkSave").Checked = true;
             Ui.Click(form, "btnOk_Click");
             Assert.Equal(DialogResult.OK, form.DialogResult);
-            Assert.Equal("admin", form.Ouser.username);
+            Assert.Equal("admin", form.LoggedInUser.username);
 
             frmUserLogin next = Login(null, null);
             Assert.Equal("admin", Ui.Get<TextBox>(next, "txtUser").Text);
@@ -110,7 +110,7 @@ namespace DraveVik.Tests
             Assert.Equal("用户名或密码错误！", Ui.LastMessage);
             Ui.Call(form, "patternLock_UnLock", form, new PatternLockExt.UnLockEventArgs("14789"));
             Assert.Equal(DialogResult.OK, form.DialogResult);
-            Assert.Equal("pattern-user", form.Ouser.username);
+            Assert.Equal("pattern-user", form.LoggedInUser.username);
         }
     }
 }
