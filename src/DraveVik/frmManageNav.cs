@@ -316,8 +316,8 @@ namespace DraveVik
 				}
 				else
 				{
-					string bGPath = config.BGPath;
-					bool hasBackground = bGPath != "" && System.IO.File.Exists(bGPath);
+					string imagePath = config.BGPath;
+					bool hasBackground = imagePath != "" && System.IO.File.Exists(imagePath);
 					memoTable = Memo.ToDataTableList(dataType, keyword, currentUser.username, page, size);
 					for (int i = 0; i < memoTable.Rows.Count; i++)
 					{
@@ -370,8 +370,8 @@ namespace DraveVik
 			{
 				com.PelraVo.Controls.ListDisplayLabel listDisplayLabel = sender as com.PelraVo.Controls.ListDisplayLabel;
 				listDisplayLabel.LeftColor = Color.FromArgb(int.Parse(config.LeftColor));
-				string bGPath = config.BGPath;
-				if (bGPath != "" && System.IO.File.Exists(bGPath))
+				string imagePath = config.BGPath;
+				if (imagePath != "" && System.IO.File.Exists(imagePath))
 				{
 					listDisplayLabel.BorderColor = Color.Transparent;
 					listDisplayLabel.BackColor = Color.Transparent;
@@ -395,8 +395,8 @@ namespace DraveVik
 			try
 			{
 				com.PelraVo.Controls.ListDisplayLabel listDisplayLabel = sender as com.PelraVo.Controls.ListDisplayLabel;
-				string bGPath = config.BGPath;
-				if (bGPath != "" && System.IO.File.Exists(bGPath))
+				string imagePath = config.BGPath;
+				if (imagePath != "" && System.IO.File.Exists(imagePath))
 				{
 					listDisplayLabel.BorderColor = Color.Transparent;
 					listDisplayLabel.BackColor = Color.Transparent;
@@ -473,12 +473,12 @@ namespace DraveVik
 				lblTitle.ForeColor = Color.FromArgb(int.Parse(config.TitleForeColor));
 				pnlNav.BackColor = Color.FromArgb(int.Parse(config.NavColor));
 				statusStrip.BackColor = Color.FromArgb(int.Parse(config.StatusColor));
-				string bGPath = config.BGPath;
-				if (bGPath != "" && System.IO.File.Exists(bGPath))
+				string imagePath = config.BGPath;
+				if (imagePath != "" && System.IO.File.Exists(imagePath))
 				{
-					Bitmap value = new Bitmap(bGPath);
-					flpList.BackgroundImage = value;
-					pnlBackground.BackgroundImage = value;
+					Bitmap background = new Bitmap(imagePath);
+					flpList.BackgroundImage = background;
+					pnlBackground.BackgroundImage = background;
 				}
 				else
 				{
@@ -487,10 +487,10 @@ namespace DraveVik
 					flpList.BackColor = Color.FromArgb(int.Parse(config.MainBgColor));
 					pnlBackground.BackColor = Color.FromArgb(int.Parse(config.MainBgColor));
 				}
-				bGPath = config.TitleBGPath;
-				if (bGPath != "" && System.IO.File.Exists(bGPath))
+				imagePath = config.TitleBGPath;
+				if (imagePath != "" && System.IO.File.Exists(imagePath))
 				{
-					Bitmap backgroundImage = new Bitmap(bGPath);
+					Bitmap backgroundImage = new Bitmap(imagePath);
 					pnlTitle.BackgroundImage = backgroundImage;
 				}
 				else
@@ -498,10 +498,10 @@ namespace DraveVik
 					pnlTitle.BackgroundImage = null;
 					pnlTitle.BackColor = Color.FromArgb(int.Parse(config.TitleBgColor));
 				}
-				bGPath = config.NAVBGPath;
-				if (bGPath != "" && System.IO.File.Exists(bGPath))
+				imagePath = config.NAVBGPath;
+				if (imagePath != "" && System.IO.File.Exists(imagePath))
 				{
-					Bitmap backgroundImage2 = new Bitmap(bGPath);
+					Bitmap backgroundImage2 = new Bitmap(imagePath);
 					pnlNav.BackgroundImage = backgroundImage2;
 				}
 				else
@@ -509,10 +509,10 @@ namespace DraveVik
 					pnlNav.BackgroundImage = null;
 					pnlNav.BackColor = Color.FromArgb(int.Parse(config.NavColor));
 				}
-				bGPath = config.StatusBGPath;
-				if (bGPath != "" && System.IO.File.Exists(bGPath))
+				imagePath = config.StatusBGPath;
+				if (imagePath != "" && System.IO.File.Exists(imagePath))
 				{
-					Bitmap backgroundImage3 = new Bitmap(bGPath);
+					Bitmap backgroundImage3 = new Bitmap(imagePath);
 					statusStrip.BackgroundImage = backgroundImage3;
 				}
 				else
@@ -776,12 +776,12 @@ namespace DraveVik
 					lblTitle.ForeColor = Color.FromArgb(int.Parse(config.TitleForeColor));
 					pnlTitle.BackColor = Color.FromArgb(int.Parse(config.TitleBgColor));
 					statusStrip.BackColor = Color.FromArgb(int.Parse(config.TitleBgColor));
-					string bGPath = config.BGPath;
-					if (bGPath != "" && System.IO.File.Exists(bGPath))
+					string imagePath = config.BGPath;
+					if (imagePath != "" && System.IO.File.Exists(imagePath))
 					{
-						Bitmap value = new Bitmap(bGPath);
-						flpList.BackgroundImage = value;
-						pnlBackground.BackgroundImage = value;
+						Bitmap background = new Bitmap(imagePath);
+						flpList.BackgroundImage = background;
+						pnlBackground.BackgroundImage = background;
 					}
 					else
 					{
@@ -790,10 +790,10 @@ namespace DraveVik
 						flpList.BackColor = Color.FromArgb(int.Parse(config.MainBgColor));
 						pnlBackground.BackColor = Color.FromArgb(int.Parse(config.MainBgColor));
 					}
-					bGPath = config.TitleBGPath;
-					if (bGPath != "" && System.IO.File.Exists(bGPath))
+					imagePath = config.TitleBGPath;
+					if (imagePath != "" && System.IO.File.Exists(imagePath))
 					{
-						Bitmap backgroundImage = new Bitmap(bGPath);
+						Bitmap backgroundImage = new Bitmap(imagePath);
 						pnlTitle.BackgroundImage = backgroundImage;
 					}
 					else
@@ -801,10 +801,10 @@ namespace DraveVik
 						pnlTitle.BackgroundImage = null;
 						pnlTitle.BackColor = Color.FromArgb(int.Parse(config.TitleBgColor));
 					}
-					bGPath = config.NAVBGPath;
-					if (bGPath != "" && System.IO.File.Exists(bGPath))
+					imagePath = config.NAVBGPath;
+					if (imagePath != "" && System.IO.File.Exists(imagePath))
 					{
-						Bitmap backgroundImage2 = new Bitmap(bGPath);
+						Bitmap backgroundImage2 = new Bitmap(imagePath);
 						pnlNav.BackgroundImage = backgroundImage2;
 					}
 					else
@@ -812,10 +812,10 @@ namespace DraveVik
 						pnlNav.BackgroundImage = null;
 						pnlNav.BackColor = Color.FromArgb(int.Parse(config.NavColor));
 					}
-					bGPath = config.StatusBGPath;
-					if (bGPath != "" && System.IO.File.Exists(bGPath))
+					imagePath = config.StatusBGPath;
+					if (imagePath != "" && System.IO.File.Exists(imagePath))
 					{
-						Bitmap backgroundImage3 = new Bitmap(bGPath);
+						Bitmap backgroundImage3 = new Bitmap(imagePath);
 						statusStrip.BackgroundImage = backgroundImage3;
 					}
 					else
