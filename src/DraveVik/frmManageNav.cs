@@ -294,8 +294,7 @@ namespace DraveVik
 				{
 					pageCount++;
 				}
-				ToolStripStatusLabel statusLabel = lblStatus;
-				statusLabel.Text = statusLabel.Text + StringTable.StringTable.GetMessage(13568) + pageCount + StringTable.StringTable.GetMessage(13574);
+				lblStatus.Text += StringTable.StringTable.GetMessage(13568) + pageCount + StringTable.StringTable.GetMessage(13574);
 				if (page > 0 && page <= pageCount)
 				{
 					currentPage = page;
@@ -490,8 +489,7 @@ namespace DraveVik
 				imagePath = config.TitleBGPath;
 				if (imagePath != "" && System.IO.File.Exists(imagePath))
 				{
-					Bitmap backgroundImage = new Bitmap(imagePath);
-					pnlTitle.BackgroundImage = backgroundImage;
+					pnlTitle.BackgroundImage = new Bitmap(imagePath);
 				}
 				else
 				{
@@ -501,8 +499,7 @@ namespace DraveVik
 				imagePath = config.NAVBGPath;
 				if (imagePath != "" && System.IO.File.Exists(imagePath))
 				{
-					Bitmap backgroundImage2 = new Bitmap(imagePath);
-					pnlNav.BackgroundImage = backgroundImage2;
+					pnlNav.BackgroundImage = new Bitmap(imagePath);
 				}
 				else
 				{
@@ -512,16 +509,14 @@ namespace DraveVik
 				imagePath = config.StatusBGPath;
 				if (imagePath != "" && System.IO.File.Exists(imagePath))
 				{
-					Bitmap backgroundImage3 = new Bitmap(imagePath);
-					statusStrip.BackgroundImage = backgroundImage3;
+					statusStrip.BackgroundImage = new Bitmap(imagePath);
 				}
 				else
 				{
 					statusStrip.BackgroundImage = null;
 					statusStrip.BackColor = Color.FromArgb(int.Parse(config.StatusColor));
 				}
-				TDataDisplyType dataType = TDataDisplyType.Refresh;
-				LoadPage(dataType, searchKey, 1, pageSize);
+				LoadPage(TDataDisplyType.Refresh, searchKey, 1, pageSize);
 			}
 			catch (Exception ex)
 			{
@@ -747,8 +742,7 @@ namespace DraveVik
 		{
 			try
 			{
-				TDataDisplyType dataType = TDataDisplyType.Refresh;
-				LoadPage(dataType, "", 1, pageSize);
+				LoadPage(TDataDisplyType.Refresh, "", 1, pageSize);
 			}
 			catch (Exception ex)
 			{
@@ -793,8 +787,7 @@ namespace DraveVik
 					imagePath = config.TitleBGPath;
 					if (imagePath != "" && System.IO.File.Exists(imagePath))
 					{
-						Bitmap backgroundImage = new Bitmap(imagePath);
-						pnlTitle.BackgroundImage = backgroundImage;
+						pnlTitle.BackgroundImage = new Bitmap(imagePath);
 					}
 					else
 					{
@@ -804,8 +797,7 @@ namespace DraveVik
 					imagePath = config.NAVBGPath;
 					if (imagePath != "" && System.IO.File.Exists(imagePath))
 					{
-						Bitmap backgroundImage2 = new Bitmap(imagePath);
-						pnlNav.BackgroundImage = backgroundImage2;
+						pnlNav.BackgroundImage = new Bitmap(imagePath);
 					}
 					else
 					{
@@ -815,8 +807,7 @@ namespace DraveVik
 					imagePath = config.StatusBGPath;
 					if (imagePath != "" && System.IO.File.Exists(imagePath))
 					{
-						Bitmap backgroundImage3 = new Bitmap(imagePath);
-						statusStrip.BackgroundImage = backgroundImage3;
+						statusStrip.BackgroundImage = new Bitmap(imagePath);
 					}
 					else
 					{
@@ -894,8 +885,7 @@ namespace DraveVik
 				{
 					if (txtSearch.Text.Trim() != StringTable.StringTable.GetMessage(13710))
 					{
-						TDataDisplyType dataType = TDataDisplyType.SearchTitle;
-						LoadPage(dataType, TUtil.ReplaceSQLSpecialChar(txtSearch.Text.Trim()), 1, pageSize);
+						LoadPage(TDataDisplyType.SearchTitle, TUtil.ReplaceSQLSpecialChar(txtSearch.Text.Trim()), 1, pageSize);
 					}
 					else
 					{
@@ -1117,8 +1107,7 @@ namespace DraveVik
 				TMsgBox.showMsg(StringTable.StringTable.GetMessage(14136));
 				try
 				{
-					TDataDisplyType dataType = TDataDisplyType.Refresh;
-					LoadPage(dataType, "", 1, pageSize);
+					LoadPage(TDataDisplyType.Refresh, "", 1, pageSize);
 				}
 				catch (Exception ex)
 				{
