@@ -194,8 +194,7 @@ namespace DraveVik.Model
                 }
 
                 int Skip = (Page - 1) * PageSize;
-                string Lida = " limit " + PageSize.ToString() + " offset " + Skip.ToString();
-                strSql += Lida;
+                strSql += " limit " + PageSize.ToString() + " offset " + Skip.ToString();
                 DataTable dt = TSQLiteDBManager.GetDataTable(TConst.DBConnectString, strSql);
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
