@@ -94,11 +94,10 @@ namespace DraveVik.Model
         {
             try
             {
-                string sbSQL = "";
-                sbSQL = "select * from notealam where memeguid='" + SqlQuote(memoguid) + "'";
-                DataTable dt = new DataTable();
+                string sql = "";
+                sql = "select * from notealam where memeguid='" + SqlQuote(memoguid) + "'";
 
-                dt = TSQLiteDBManager.GetDataTable(TConst.DBConnectString, sbSQL);
+                DataTable dt = TSQLiteDBManager.GetDataTable(TConst.DBConnectString, sql);
 
 
 
