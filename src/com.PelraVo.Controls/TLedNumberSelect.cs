@@ -135,7 +135,7 @@ namespace com.PelraVo.Controls
             // button2
             // 
             this.button2.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.button2.Image = (System.Drawing.Image)Properties.Resources.GetImage04();
+            this.button2.Image = Properties.Resources.material_at_edit;
             this.button2.Location = new System.Drawing.Point(0, 92);
             this.button2.Name = "button2";
             this.button2.Size = new System.Drawing.Size(91, 18);
@@ -164,7 +164,7 @@ namespace com.PelraVo.Controls
             // button1
             // 
             this.button1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.button1.Image = (System.Drawing.Image)Properties.Resources.GetImage06();
+            this.button1.Image = Properties.Resources.QQ_16x;
             this.button1.Location = new System.Drawing.Point(0, 0);
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(91, 18);

@@ -23,7 +23,7 @@ namespace com.PelraVo.Controls.Properties
 		///   返回此类使用的缓存的 ResourceManager 实例。
 		/// </summary>
 		[global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-		internal static global::System.Resources.ResourceManager ResourceLookup {
+		internal static global::System.Resources.ResourceManager ResourceManager {
 			get {
 				if (object.ReferenceEquals(resourceMan, null)) {
 					global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("com.PelraVo.Controls.Properties.Resources", typeof(Resources).Assembly);
@@ -50,153 +50,191 @@ namespace com.PelraVo.Controls.Properties
 		/// <summary>
 		///   查找 System.Drawing.Bitmap 类型的本地化资源。
 		/// </summary>
-		internal static global::System.Drawing.Bitmap GetImage01() {
-			object obj = ResourceLookup.GetObject("Daterange_9307", resourceCulture);
-			return ((global::System.Drawing.Bitmap)(obj));
+		internal static global::System.Drawing.Bitmap Daterange_9307 {
+			get {
+				object obj = ResourceManager.GetObject("Daterange_9307", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
 		}
 
 		/// <summary>
 		///   查找 System.Drawing.Bitmap 类型的本地化资源。
 		/// </summary>
-		internal static global::System.Drawing.Bitmap GetImage02() {
-			object obj = ResourceLookup.GetObject("document_16xLG", resourceCulture);
-			return ((global::System.Drawing.Bitmap)(obj));
+		internal static global::System.Drawing.Bitmap document_16xLG {
+			get {
+				object obj = ResourceManager.GetObject("document_16xLG", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
 		}
 
 		/// <summary>
 		///   查找 System.Drawing.Bitmap 类型的本地化资源。
 		/// </summary>
-		internal static global::System.Drawing.Bitmap GetImage03() {
-			object obj = ResourceLookup.GetObject("user_16x", resourceCulture);
-			return ((global::System.Drawing.Bitmap)(obj));
+		internal static global::System.Drawing.Bitmap user_16x {
+			get {
+				object obj = ResourceManager.GetObject("user_16x", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
 		}
 
 		/// <summary>
 		///   查找 System.Drawing.Bitmap 类型的本地化资源。
 		/// </summary>
-		internal static global::System.Drawing.Bitmap GetImage04() {
-			object obj = ResourceLookup.GetObject("material-at-edit", resourceCulture);
-			return ((global::System.Drawing.Bitmap)(obj));
+		internal static global::System.Drawing.Bitmap material_at_edit {
+			get {
+				object obj = ResourceManager.GetObject("material-at-edit", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
 		}
 
 		/// <summary>
 		///   查找 System.Drawing.Bitmap 类型的本地化资源。
 		/// </summary>
-		internal static global::System.Drawing.Bitmap GetImage05() {
-			object obj = ResourceLookup.GetObject("edit", resourceCulture);
-			return ((global::System.Drawing.Bitmap)(obj));
+		internal static global::System.Drawing.Bitmap edit {
+			get {
+				object obj = ResourceManager.GetObject("edit", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
 		}
 
 		/// <summary>
 		///   查找 System.Drawing.Bitmap 类型的本地化资源。
 		/// </summary>
-		internal static global::System.Drawing.Bitmap GetImage06() {
-			object obj = ResourceLookup.GetObject("QQ_16x", resourceCulture);
-			return ((global::System.Drawing.Bitmap)(obj));
+		internal static global::System.Drawing.Bitmap QQ_16x {
+			get {
+				object obj = ResourceManager.GetObject("QQ_16x", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
 		}
 
 		/// <summary>
 		///   查找 System.Drawing.Bitmap 类型的本地化资源。
 		/// </summary>
-		internal static global::System.Drawing.Bitmap GetImage07() {
-			object obj = ResourceLookup.GetObject("InsertImageHS", resourceCulture);
-			return ((global::System.Drawing.Bitmap)(obj));
+		internal static global::System.Drawing.Bitmap InsertImageHS {
+			get {
+				object obj = ResourceManager.GetObject("InsertImageHS", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
 		}
 
 		/// <summary>
 		///   查找 System.Drawing.Bitmap 类型的本地化资源。
 		/// </summary>
-		internal static global::System.Drawing.Bitmap GetImage08() {
-			object obj = ResourceLookup.GetObject("RedDot", resourceCulture);
-			return ((global::System.Drawing.Bitmap)(obj));
+		internal static global::System.Drawing.Bitmap RedDot {
+			get {
+				object obj = ResourceManager.GetObject("RedDot", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
 		}
 
 		/// <summary>
 		///   查找 System.Drawing.Bitmap 类型的本地化资源。
 		/// </summary>
-		internal static global::System.Drawing.Bitmap GetImage09() {
-			object obj = ResourceLookup.GetObject("item_Icons_16__Sport_Camera", resourceCulture);
-			return ((global::System.Drawing.Bitmap)(obj));
+		internal static global::System.Drawing.Bitmap item_Icons_16__Sport_Camera {
+			get {
+				object obj = ResourceManager.GetObject("item_Icons_16__Sport_Camera", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
 		}
 
 		/// <summary>
 		///   查找 System.Drawing.Bitmap 类型的本地化资源。
 		/// </summary>
-		internal static global::System.Drawing.Bitmap GetImage10() {
-			object obj = ResourceLookup.GetObject("Insert_16x", resourceCulture);
-			return ((global::System.Drawing.Bitmap)(obj));
+		internal static global::System.Drawing.Bitmap Insert_16x {
+			get {
+				object obj = ResourceManager.GetObject("Insert_16x", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
 		}
 
 		/// <summary>
 		///   查找 System.Drawing.Bitmap 类型的本地化资源。
 		/// </summary>
-		internal static global::System.Drawing.Bitmap GetImage11() {
-			object obj = ResourceLookup.GetObject("notebook_16x", resourceCulture);
-			return ((global::System.Drawing.Bitmap)(obj));
+		internal static global::System.Drawing.Bitmap notebook_16x {
+			get {
+				object obj = ResourceManager.GetObject("notebook_16x", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
 		}
 
 		/// <summary>
 		///   查找 System.Drawing.Bitmap 类型的本地化资源。
 		/// </summary>
-		internal static global::System.Drawing.Bitmap GetImage12() {
-			object obj = ResourceLookup.GetObject("Numeric_Event_16x", resourceCulture);
-			return ((global::System.Drawing.Bitmap)(obj));
+		internal static global::System.Drawing.Bitmap Numeric_Event_16x {
+			get {
+				object obj = ResourceManager.GetObject("Numeric_Event_16x", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
 		}
 
 		/// <summary>
 		///   查找 System.Drawing.Bitmap 类型的本地化资源。
 		/// </summary>
-		internal static global::System.Drawing.Bitmap GetImage13() {
-			object obj = ResourceLookup.GetObject("People_Staff_16x", resourceCulture);
-			return ((global::System.Drawing.Bitmap)(obj));
+		internal static global::System.Drawing.Bitmap People_Staff_16x {
+			get {
+				object obj = ResourceManager.GetObject("People_Staff_16x", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
 		}
 
 		/// <summary>
 		///   查找 System.Drawing.Bitmap 类型的本地化资源。
 		/// </summary>
-		internal static global::System.Drawing.Bitmap GetImage14() {
-			object obj = ResourceLookup.GetObject("SpreadsheetCheckmark_16X17SM", resourceCulture);
-			return ((global::System.Drawing.Bitmap)(obj));
+		internal static global::System.Drawing.Bitmap SpreadsheetCheckmark_16X17SM {
+			get {
+				object obj = ResourceManager.GetObject("SpreadsheetCheckmark_16X17SM", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
 		}
 
 		/// <summary>
 		///   查找 System.Drawing.Bitmap 类型的本地化资源。
 		/// </summary>
-		internal static global::System.Drawing.Bitmap GetImage15() {
-			object obj = ResourceLookup.GetObject("Save_16x_16x", resourceCulture);
-			return ((global::System.Drawing.Bitmap)(obj));
+		internal static global::System.Drawing.Bitmap Save_16x_16x {
+			get {
+				object obj = ResourceManager.GetObject("Save_16x_16x", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
 		}
 
 		/// <summary>
 		///   查找 System.Drawing.Bitmap 类型的本地化资源。
 		/// </summary>
-		internal static global::System.Drawing.Bitmap GetImage16() {
-			object obj = ResourceLookup.GetObject("Search_16x_16x", resourceCulture);
-			return ((global::System.Drawing.Bitmap)(obj));
+		internal static global::System.Drawing.Bitmap Search_16x_16x {
+			get {
+				object obj = ResourceManager.GetObject("Search_16x_16x", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
 		}
 
 		/// <summary>
 		///   查找 System.Drawing.Bitmap 类型的本地化资源。
 		/// </summary>
-		internal static global::System.Drawing.Bitmap GetImage17() {
-			object obj = ResourceLookup.GetObject("Speechbpuble_16x_16x", resourceCulture);
-			return ((global::System.Drawing.Bitmap)(obj));
+		internal static global::System.Drawing.Bitmap Speechbpuble_16x_16x {
+			get {
+				object obj = ResourceManager.GetObject("Speechbpuble_16x_16x", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
 		}
 
 		/// <summary>
 		///   查找 System.Drawing.Bitmap 类型的本地化资源。
 		/// </summary>
-		internal static global::System.Drawing.Bitmap GetImage18() {
-			object obj = ResourceLookup.GetObject("Trash_16x_16x", resourceCulture);
-			return ((global::System.Drawing.Bitmap)(obj));
+		internal static global::System.Drawing.Bitmap Trash_16x_16x {
+			get {
+				object obj = ResourceManager.GetObject("Trash_16x_16x", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
 		}
 
 		/// <summary>
 		///   查找 System.Drawing.Bitmap 类型的本地化资源。
 		/// </summary>
-		internal static global::System.Drawing.Bitmap GetImage19() {
-			object obj = ResourceLookup.GetObject("warning", resourceCulture);
-			return ((global::System.Drawing.Bitmap)(obj));
+		internal static global::System.Drawing.Bitmap warning {
+			get {
+				object obj = ResourceManager.GetObject("warning", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
 		}
 	}
 }
