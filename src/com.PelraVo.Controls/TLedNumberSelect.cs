@@ -23,11 +23,11 @@ namespace com.PelraVo.Controls
             max = 99;
             InitializeComponent();
             
-            this.MouseWheel += new MouseEventHandler(delegate(object src, MouseEventArgs e) { 
+            this.MouseWheel += new MouseEventHandler(delegate(object sender, MouseEventArgs e) { 
                 if(e.Delta>0)
-                    this.button1_Click(src, e);
+                    this.button1_Click(sender, e);
                 else
-                    this.button2_Click(src, e);
+                    this.button2_Click(sender, e);
             });
 
             this.BackColor = System.Drawing.SystemColors.Control;
@@ -81,37 +81,37 @@ namespace com.PelraVo.Controls
 
         private void button1_Click(object sender, EventArgs e)
         {
-            int val = Convert.ToInt32(tLedNumber2.Number.ToString() + tLedNumber1.Number.ToString());
-            val++;
-            if (val > max) val = min;
-            value = val;
-            if (val < 10)
+            int newValue = Convert.ToInt32(tLedNumber2.Number.ToString() + tLedNumber1.Number.ToString());
+            newValue++;
+            if (newValue > max) newValue = min;
+            value = newValue;
+            if (newValue < 10)
             {
                 tLedNumber2.Number = 0;
-                tLedNumber1.Number = val;
+                tLedNumber1.Number = newValue;
             }
             else
             {
-                tLedNumber2.Number = Convert.ToInt32(val.ToString().Substring(0, 1));
-                tLedNumber1.Number = Convert.ToInt32(val.ToString().Substring(1, 1));
+                tLedNumber2.Number = Convert.ToInt32(newValue.ToString().Substring(0, 1));
+                tLedNumber1.Number = Convert.ToInt32(newValue.ToString().Substring(1, 1));
             }
         }
 
         private void button2_Click(object sender, EventArgs e)
         {
-            int val = Convert.ToInt32(tLedNumber2.Number.ToString() + tLedNumber1.Number.ToString());
-            val--;
-            if (val < min) val = max;
-            value = val;
-            if (val < 10)
+            int newValue = Convert.ToInt32(tLedNumber2.Number.ToString() + tLedNumber1.Number.ToString());
+            newValue--;
+            if (newValue < min) newValue = max;
+            value = newValue;
+            if (newValue < 10)
             {
                 tLedNumber2.Number = 0;
-                tLedNumber1.Number = val;
+                tLedNumber1.Number = newValue;
             }
             else
             {
-                tLedNumber2.Number = Convert.ToInt32(val.ToString().Substring(0, 1));
-                tLedNumber1.Number = Convert.ToInt32(val.ToString().Substring(1, 1));
+                tLedNumber2.Number = Convert.ToInt32(newValue.ToString().Substring(0, 1));
+                tLedNumber1.Number = Convert.ToInt32(newValue.ToString().Substring(1, 1));
             }
         }
 
