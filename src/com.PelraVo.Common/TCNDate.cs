@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using System.Runtime.CompilerServices;
 using System.Text;
 
 namespace com.PelraVo.Common
@@ -153,7 +152,6 @@ namespace com.PelraVo.Common
 			"腊月"
 		};
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetLunisolarYear(int year)
 		{
 			if (year > 3)
@@ -165,7 +163,6 @@ namespace com.PelraVo.Common
 			throw new ArgumentOutOfRangeException("年份必须大于3");
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetLunisolarMonth(int month)
 		{
 			if (month < 13 && month > 0)
@@ -175,7 +172,6 @@ namespace com.PelraVo.Common
 			throw new ArgumentOutOfRangeException("月份必须介于1和12之间");
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetLunisolarDay(int day)
 		{
 			if (day > 0 && day < 32)
@@ -191,7 +187,6 @@ namespace com.PelraVo.Common
 			throw new ArgumentOutOfRangeException("日期必须介于1和30之间");
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetChineseDateTime(DateTime datetime)
 		{
 			int year = ChineseCalendar.GetYear(datetime);
@@ -214,7 +209,6 @@ namespace com.PelraVo.Common
 			return GetYear(datetime) + "年 " + GetLunisolarYear(year) + " (" + (flag ? "闰" : string.Empty) + GetLunisolarMonth(month) + "月" + GetLunisolarDay(dayOfMonth);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetYear(DateTime time)
 		{
 			StringBuilder stringBuilder = new StringBuilder();
@@ -229,7 +223,6 @@ namespace com.PelraVo.Common
 			return stringBuilder.ToString();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetMonth(DateTime time)
 		{
 			int num = cc.GetMonth(time);
@@ -250,13 +243,11 @@ namespace com.PelraVo.Common
 			return ((num2 == num + 1) ? "闰" : "") + ChineseMonthName[num - 1];
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetDay(DateTime time)
 		{
 			return ChineseDayName[cc.GetDayOfMonth(time) - 1];
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetStemBranch(DateTime time)
 		{
 			int sexagenaryYear = cc.GetSexagenaryYear(time);
@@ -265,13 +256,11 @@ namespace com.PelraVo.Common
 			return "甲乙丙丁戊己庚辛壬癸".Substring(num, 1) + "子丑寅卯辰巳午未申酉戌亥".Substring(num2, 1);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetAnimalYear(DateTime time)
 		{
 			return "鼠牛虎兔龙蛇马羊猴鸡狗猪".Substring((cc.GetYear(time) - 4) % 12, 1);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string getDate(DateTime time, string format)
 		{
 			string cnString = "";

@@ -1,11 +1,9 @@
 using System;
-using System.Runtime.CompilerServices;
 
 namespace com.PelraVo.Data.SQLite
 {
     public class TSQLiteDBManager
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static System.Data.DataTable GetDataTable(string ConnectionString, string SQL)
         {
             TDBOperator tDBOperator = null;
@@ -24,7 +22,6 @@ namespace com.PelraVo.Data.SQLite
                 tDBOperator.Close();
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static System.Data.DataTable GetDataTable(string ConnectionString, string SQL, string[] Params, object[] Values, System.Data.DbType[] ParamDbType)
         {
             TDBOperator tDBOperator = null;
@@ -43,7 +40,6 @@ namespace com.PelraVo.Data.SQLite
                 tDBOperator.Close();
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int ExeSQL(string ConnectionString, string SQL)
         {
             TDBOperator tDBOperator = null;
@@ -62,7 +58,6 @@ namespace com.PelraVo.Data.SQLite
                 tDBOperator.Close();
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int ExeSQL(string ConnectionString, string SQL, string[] Params, object[] Values, System.Data.DbType[] ParamDbType)
         {
             TDBOperator tDBOperator = null;
@@ -81,7 +76,6 @@ namespace com.PelraVo.Data.SQLite
                 tDBOperator.Close();
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int ExeSqls(string ConnectionString, string[] SQLs)
         {
             TDBOperator tDBOperator = null;
@@ -100,7 +94,6 @@ namespace com.PelraVo.Data.SQLite
                 tDBOperator.Close();
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static System.Data.DataSet GetDataSet(string ConnectionString, string SQL)
         {
             TDBOperator tDBOperator = null;
@@ -119,7 +112,6 @@ namespace com.PelraVo.Data.SQLite
                 tDBOperator.Close();
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static System.Data.DataSet GetDataSet(string ConnectionString, string SQL, string[] Params, object[] Values, System.Data.DbType[] ParamDbType)
         {
             TDBOperator tDBOperator = null;
@@ -138,7 +130,6 @@ namespace com.PelraVo.Data.SQLite
                 tDBOperator.Close();
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static System.Data.DataTable GetAllTableNames(string ConnectionString)
         {
             TDBOperator tDBOperator = null;
@@ -156,7 +147,6 @@ namespace com.PelraVo.Data.SQLite
                 tDBOperator?.Close();
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static System.Data.DataTable GetAllColumnNames(string ConnectionString, string TableName)
         {
             TDBOperator tDBOperator = null;
