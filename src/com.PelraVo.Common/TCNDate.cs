@@ -156,9 +156,9 @@ namespace com.PelraVo.Common
 		{
 			if (year > 3)
 			{
-				int num = year % 10;
-				int num2 = year % 12;
-				return LunisolarHeavenlyStems[num] + LunisolarEarthyBranches[num2] + "年";
+				int stemIndex = year % 10;
+				int branchIndex = year % 12;
+				return LunisolarHeavenlyStems[stemIndex] + LunisolarEarthyBranches[branchIndex] + "年";
 			}
 			throw new ArgumentOutOfRangeException("年份必须大于3");
 		}
@@ -193,12 +193,12 @@ namespace com.PelraVo.Common
 			int month = ChineseCalendar.GetMonth(datetime);
 			int dayOfMonth = ChineseCalendar.GetDayOfMonth(datetime);
 			int leapMonth = ChineseCalendar.GetLeapMonth(year);
-			bool flag = false;
+			bool isLeapMonth = false;
 			if (leapMonth > 0)
 			{
 				if (leapMonth == month)
 				{
-					flag = true;
+					isLeapMonth = true;
 					month--;
 				}
 				else if (month > leapMonth)
@@ -206,41 +206,41 @@ namespace com.PelraVo.Common
 					month--;
 				}
 			}
-			return GetYear(datetime) + "年 " + GetLunisolarYear(year) + " (" + (flag ? "闰" : string.Empty) + GetLunisolarMonth(month) + "月" + GetLunisolarDay(dayOfMonth);
+			return GetYear(datetime) + "年 " + GetLunisolarYear(year) + " (" + (isLeapMonth ? "闰" : string.Empty) + GetLunisolarMonth(month) + "月" + GetLunisolarDay(dayOfMonth);
 		}
 
 		public static string GetYear(DateTime time)
 		{
 			StringBuilder stringBuilder = new StringBuilder();
-			int num = cc.GetYear(time);
+			int year = cc.GetYear(time);
 			do
 			{
-				int num2 = num % 10;
-				stringBuilder.Insert(0, digitalChineseStr[num2]);
-				num /= 10;
+				int digit = year % 10;
+				stringBuilder.Insert(0, digitalChineseStr[digit]);
+				year /= 10;
 			}
-			while (num > 0);
+			while (year > 0);
 			return stringBuilder.ToString();
 		}
 
 		public static string GetMonth(DateTime time)
 		{
-			int num = cc.GetMonth(time);
+			int month = cc.GetMonth(time);
 			int year = cc.GetYear(time);
-			int num2 = 0;
-			for (int i = 3; i <= num; i++)
+			int leapMonth = 0;
+			for (int i = 3; i <= month; i++)
 			{
 				if (cc.IsLeapMonth(year, i))
 				{
-					num2 = i;
+					leapMonth = i;
 					break;
 				}
 			}
-			if (num2 > 0)
+			if (leapMonth > 0)
 			{
-				num--;
+				month--;
 			}
-			return ((num2 == num + 1) ? "闰" : "") + ChineseMonthName[num - 1];
+			return ((leapMonth == month + 1) ? "闰" : "") + ChineseMonthName[month - 1];
 		}
 
 		public static string GetDay(DateTime time)
@@ -251,9 +251,9 @@ namespace com.PelraVo.Common
 		public static string GetStemBranch(DateTime time)
 		{
 			int sexagenaryYear = cc.GetSexagenaryYear(time);
-			int num = (sexagenaryYear - 1) % 10;
-			int num2 = (sexagenaryYear - 1) % 12;
-			return "甲乙丙丁戊己庚辛壬癸".Substring(num, 1) + "子丑寅卯辰巳午未申酉戌亥".Substring(num2, 1);
+			int stemIndex = (sexagenaryYear - 1) % 10;
+			int branchIndex = (sexagenaryYear - 1) % 12;
+			return "甲乙丙丁戊己庚辛壬癸".Substring(stemIndex, 1) + "子丑寅卯辰巳午未申酉戌亥".Substring(branchIndex, 1);
 		}
 
 		public static string GetAnimalYear(DateTime time)
