@@ -253,12 +253,12 @@ namespace com.PelraVo.Common
 			int sexagenaryYear = cc.GetSexagenaryYear(time);
 			int stemIndex = (sexagenaryYear - 1) % 10;
 			int branchIndex = (sexagenaryYear - 1) % 12;
-			return "甲乙丙丁戊己庚辛壬癸".Substring(stemIndex, 1) + "子丑寅卯辰巳午未申酉戌亥".Substring(branchIndex, 1);
+			return CelestialStem.Substring(stemIndex, 1) + TerrestrialBranch.Substring(branchIndex, 1);
 		}
 
 		public static string GetAnimalYear(DateTime time)
 		{
-			return "鼠牛虎兔龙蛇马羊猴鸡狗猪".Substring((cc.GetYear(time) - 4) % 12, 1);
+			return animalYear.Substring((cc.GetYear(time) - 4) % 12, 1);
 		}
 
 		public static string getDate(DateTime time, string format)
