@@ -11,8 +11,8 @@ namespace com.PelraVo.Controls
         [DefaultValue(null), Description("要滚动的RichTextBox"), Category("Appearance"), Browsable(true), Localizable(true)]
         public RichTextBox RichTextBox
         {
-            get { return TextBox__1 as RichTextBox; }
-            set { TextBox__1 = value; }
+            get { return textBox1 as RichTextBox; }
+            set { textBox1 = value; }
         }
     }
 }

@@ -11,7 +11,7 @@ namespace com.PelraVo.Controls
     [ToolboxBitmap(typeof(HScrollBar))] //设置工具箱的图标,它是系统图标
     public class TextBoxScrollBar : UserControl
     {
-        protected TextBoxBase TextBox__1;//要滚动的文本框
+        protected TextBoxBase textBox1;//要滚动的文本框
         private Color wakedColor; //唤醒颜色
         private Color pressedColor; //按下颜色
         private Color enterColor; //进入颜色
@@ -34,7 +34,7 @@ namespace com.PelraVo.Controls
 
         public TextBoxScrollBar()
         {
-            TextBox__1 = null;
+            textBox1 = null;
             wakedColor = SystemColors.ControlLight;
             pressedColor = SystemColors.ControlDarkDark;
             enterColor = SystemColors.ControlDark;
@@ -53,7 +53,7 @@ namespace com.PelraVo.Controls
         public double Sense
         {
             get { return 1 / SenseEx; }
-            set { SenseEx = 1 / value; SenseCore = TextBox__1.Font.Height * SenseEx; }
+            set { SenseEx = 1 / value; SenseCore = textBox1.Font.Height * SenseEx; }
         }
         [DefaultValue(null), Description("滑动条最短长度"), Category("Appearance"), Browsable(true), Localizable(true)]
         public int MinSlideBarLenght
@@ -64,8 +64,8 @@ namespace com.PelraVo.Controls
         [DefaultValue(null), Description("要滚动的TextBox"), Category("Appearance"), Browsable(true), Localizable(true)]
         public TextBox TextBox
         {
-            get { return TextBox__1 as TextBox; }
-            set { TextBox__1 = value; }
+            get { return textBox1 as TextBox; }
+            set { textBox1 = value; }
         }
         [Category("Appearance"), DefaultValue(null)/*默认值*/
         , Browsable(true)/*是否显示*/, Localizable(true)/*支持多语言环境*/]
@@ -94,9 +94,9 @@ namespace com.PelraVo.Controls
         {
             pictureBox1.Size = new System.Drawing.Size(Width, 40);
             pictureBox1.BackColor = this.BackColor;
-            SenseCore = TextBox__1.Font.Height * SenseEx;
-            lineCount = TextBox__1.Height / TextBox__1.Font.Height;
-            this.TextBox__1.MouseWheel += new MouseEventHandler(TT_MouseWheel);
+            SenseCore = textBox1.Font.Height * SenseEx;
+            lineCount = textBox1.Height / textBox1.Font.Height;
+            this.textBox1.MouseWheel += new MouseEventHandler(TT_MouseWheel);
         }
         //刷新窗体
         private void Render()
@@ -104,9 +104,9 @@ namespace com.PelraVo.Controls
             if (timer != null) { timer.Close(); timer = null; }
 
             pictureBox1.Size = new System.Drawing.Size(pictureBox1.Width,
-                Math.Max(MinSlideBarLenghtCore, this.Height - (int)((SendMessage(TextBox__1.Handle, 0xBA, IntPtr.Zero, "") - lineCount) * SenseCore)));
+                Math.Max(MinSlideBarLenghtCore, this.Height - (int)((SendMessage(textBox1.Handle, 0xBA, IntPtr.Zero, "") - lineCount) * SenseCore)));
             pictureBox1.Location = new System.Drawing.Point(pictureBox1.Location.X,
-                (int)Math.Ceiling(SendMessage(TextBox__1.Handle, 0xCE, IntPtr.Zero, "") * SenseCore));
+                (int)Math.Ceiling(SendMessage(textBox1.Handle, 0xCE, IntPtr.Zero, "") * SenseCore));
             rgbValue = 255;
             pictureBox1.BackColor = this.WakedColor;
         }
@@ -191,7 +191,7 @@ namespace com.PelraVo.Controls
                         if (Cursor.Position.Y >= XMouseY + SenseCore)
                         {
                             XMouseY += (int)SenseCore;
-                            SendMessage(TextBox__1.Handle, 0xB6, 0, 1);
+                            SendMessage(textBox1.Handle, 0xB6, 0, 1);
                             if (pictureBox1.Location.Y + (int)SenseCore <= this.Height - pictureBox1.Height)
                             {
                                 pictureBox1.Location = new Point(pictureBox1.Location.X, pictureBox1.Location.Y + (int)(SenseCore));
@@ -203,7 +203,7 @@ namespace com.PelraVo.Controls
                         if (Cursor.Position.Y <= XMouseY - SenseCore)
                         {
                             XMouseY -= (int)SenseCore;
-                            SendMessage(TextBox__1.Handle, 0xB6, 0, -1);
+                            SendMessage(textBox1.Handle, 0xB6, 0, -1);
                             if (pictureBox1.Location.Y - (int)SenseCore >= 0)
                             {
                                 pictureBox1.Location = new Point(pictureBox1.Location.X, pictureBox1.Location.Y - (int)SenseCore);
@@ -237,7 +237,7 @@ namespace com.PelraVo.Controls
         {
             if (e.Delta > 0)
             {
-                SendMessage(TextBox__1.Handle, 0xB6, 0, -1);
+                SendMessage(textBox1.Handle, 0xB6, 0, -1);
                 if (pictureBox1.Location.Y - (int)SenseCore >= 0)
                 {
                     pictureBox1.Location = new Point(pictureBox1.Location.X, pictureBox1.Location.Y - (int)SenseCore);
@@ -245,7 +245,7 @@ namespace com.PelraVo.Controls
             }
             else
             {
-                SendMessage(TextBox__1.Handle, 0xB6, 0, 1);
+                SendMessage(textBox1.Handle, 0xB6, 0, 1);
                 if (pictureBox1.Location.Y + (int)SenseCore <= this.Height - pictureBox1.Height)
                 {
                     pictureBox1.Location = new Point(pictureBox1.Location.X, pictureBox1.Location.Y + (int)(SenseCore));
@@ -272,7 +272,7 @@ namespace com.PelraVo.Controls
         private void InitializeComponent()
         {
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.TextBox__1 = new System.Windows.Forms.TextBox();
+            this.textBox1 = new System.Windows.Forms.TextBox();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -292,10 +292,10 @@ namespace com.PelraVo.Controls
             // 
             // textBox1
             // 
-            this.TextBox__1.Location = new System.Drawing.Point(0, 0);
-            this.TextBox__1.Name = "TextBox1";
-            this.TextBox__1.Size = new System.Drawing.Size(100, 21);
-            this.TextBox__1.TabIndex = 0;
+            this.textBox1.Location = new System.Drawing.Point(0, 0);
+            this.textBox1.Name = "TextBox1";
+            this.textBox1.Size = new System.Drawing.Size(100, 21);
+            this.textBox1.TabIndex = 0;
             // 
             // TextBoxScrollBar
             // 
