@@ -96,7 +96,7 @@ namespace com.PelraVo.Controls
             pictureBox1.BackColor = this.BackColor;
             SenseCore = textBox1.Font.Height * SenseEx;
             lineCount = textBox1.Height / textBox1.Font.Height;
-            this.textBox1.MouseWheel += new MouseEventHandler(TT_MouseWheel);
+            this.textBox1.MouseWheel += new MouseEventHandler(textBox1_MouseWheel);
         }
         //刷新窗体
         private void Render()
@@ -226,14 +226,14 @@ namespace com.PelraVo.Controls
 
         }
         //滚动事件
-        private void TT_MouseWheel(object sender, MouseEventArgs e)
+        private void textBox1_MouseWheel(object sender, MouseEventArgs e)
         {
             Render();
             this.OnMouseWheel(e);
             CloseColor();
         }
         //鼠标在有效区滚动
-        private void CrolBar_MouseWheel2(object sender, MouseEventArgs e)
+        private void TextBoxScrollBar_MouseWheel(object sender, MouseEventArgs e)
         {
             if (e.Delta > 0)
             {
@@ -309,7 +309,7 @@ namespace com.PelraVo.Controls
             this.HandleCreated += new System.EventHandler(this.TextBox1_HandleCreated);
             this.MouseEnter += new System.EventHandler(this.TextBox1_MouseEnter);
             this.MouseLeave += new System.EventHandler(this.TextBox1_MouseLeave);
-            this.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.CrolBar_MouseWheel2);
+            this.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.TextBoxScrollBar_MouseWheel);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);
 
