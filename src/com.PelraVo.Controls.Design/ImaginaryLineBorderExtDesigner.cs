@@ -29,10 +29,10 @@ namespace com.PelraVo.Controls.Design
 
 			Rectangle rect = ctrl.ClientRectangle;
 
-			Color n = (ctrl.BackColor.GetBrightness() >= 0.5) ? ControlPaint.Dark(ctrl.BackColor)
+			Color borderColor = (ctrl.BackColor.GetBrightness() >= 0.5) ? ControlPaint.Dark(ctrl.BackColor)
 							: ControlPaint.Light(ctrl.BackColor);
 
-			Pen p = new Pen(n);
+			Pen p = new Pen(borderColor);
 			p.DashStyle = DashStyle.Dash;
 			--rect.Width;
 			--rect.Height;
