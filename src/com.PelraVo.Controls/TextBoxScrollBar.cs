@@ -90,7 +90,7 @@ namespace com.PelraVo.Controls
         #endregion
         #region 自定义事件
         //记录文本框的行数
-        private void TextBox1_HandleCreated(object sender, EventArgs e)
+        private void TextBoxScrollBar_HandleCreated(object sender, EventArgs e)
         {
             pictureBox1.Size = new System.Drawing.Size(Width, 40);
             pictureBox1.BackColor = this.BackColor;
@@ -111,13 +111,13 @@ namespace com.PelraVo.Controls
             pictureBox1.BackColor = this.WakedColor;
         }
         //鼠标进入文本框
-        private void TextBox1_MouseEnter(object sender, EventArgs e)
+        private void TextBoxScrollBar_MouseEnter(object sender, EventArgs e)
         {
             IsEnterControl = true;
             Render();
         }
         //鼠标离开文本框
-        private void TextBox1_MouseLeave(object sender, EventArgs e)
+        private void TextBoxScrollBar_MouseLeave(object sender, EventArgs e)
         {
             IsMove = false;
             if (timer != null) { timer.Close(); timer = null; }
@@ -306,9 +306,9 @@ namespace com.PelraVo.Controls
             this.Name = "TextBoxScrollBar";
             this.Size = new System.Drawing.Size(10, 289);
             this.Load += new System.EventHandler(this.TextBoxScrollBar_Load);
-            this.HandleCreated += new System.EventHandler(this.TextBox1_HandleCreated);
-            this.MouseEnter += new System.EventHandler(this.TextBox1_MouseEnter);
-            this.MouseLeave += new System.EventHandler(this.TextBox1_MouseLeave);
+            this.HandleCreated += new System.EventHandler(this.TextBoxScrollBar_HandleCreated);
+            this.MouseEnter += new System.EventHandler(this.TextBoxScrollBar_MouseEnter);
+            this.MouseLeave += new System.EventHandler(this.TextBoxScrollBar_MouseLeave);
             this.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.TextBoxScrollBar_MouseWheel);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);

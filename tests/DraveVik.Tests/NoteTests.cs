@@ -15,7 +15,7 @@ using Xunit;
 
 namespace DraveVik.Tests
 {
-    // J18: sticky notes (frmNote, its properties window frmNoteEdit, the settings frmNoteSet)
+    // sticky notes (frmNote, its properties window frmNoteEdit, the settings frmNoteSet)
     public class NoteTests
     {
         public NoteTests() { Ui.Reset(); }
@@ -146,7 +146,7 @@ namespace DraveVik.Tests
             int thread = 0;
             Ui.Get<PictureBox>(bar, "pictureBox1").BackColorChanged += (s, e) => thread = Thread.CurrentThread.ManagedThreadId;
             // the mouse leaves the bar
-            typeof(TextBoxScrollBar).GetMethod("TextBox1_MouseLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { bar, EventArgs.Empty });
+            typeof(TextBoxScrollBar).GetMethod("TextBoxScrollBar_MouseLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { bar, EventArgs.Empty });
             for (int i = 0; i < 100 && thread == 0; i++) { Application.DoEvents(); Thread.Sleep(20); }
             Assert.Equal(Thread.CurrentThread.ManagedThreadId, thread);
             note.Close();
