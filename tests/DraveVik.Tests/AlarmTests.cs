@@ -7,7 +7,7 @@ using Xunit;
 
 namespace DraveVik.Tests
 {
-    // J14: frmAlarmInfoSet stores a memo's alarm in notealam through TMemoAlarm
+    // frmAlarmInfoSet stores a memo's alarm in notealam through TMemoAlarm
     public class AlarmTests
     {
         public AlarmTests() { Ui.Reset(); }

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace DraveVik.Tests
 {
-    // J20: frmBackup backs the database file up into a folder and restores it from a chosen file
+    // frmBackup backs the database file up into a folder and restores it from a chosen file
     public class BackupTests
     {
         public BackupTests() { Ui.Reset(); }

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace DraveVik.Tests
 {
-    // J6-J13: the memo editor, opened as the main window opens it
+    // the memo editor, opened as the main window opens it
     public class EditorTests
     {
         public EditorTests() { Ui.Reset(); }

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace DraveVik.Tests
 {
-    // J1-J3: the first run's database, the login window and what it rests on
+    // the first run's database, the login window and what it rests on
     public class LoginTests
     {
         public LoginTests() { Ui.Reset(); }

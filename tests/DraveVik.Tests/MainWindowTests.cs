@@ -12,7 +12,7 @@ using Xunit;
 
 namespace DraveVik.Tests
 {
-    // J4, J5, J7, J8, J18, J19, J21, J22, J24: the main window, as the start opens it after the login
+    // the main window, as the start opens it after the login
     public class MainWindowTests
     {
         public MainWindowTests() { Ui.Reset(); }

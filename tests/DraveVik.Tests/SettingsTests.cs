@@ -8,7 +8,7 @@ using Xunit;
 
 namespace DraveVik.Tests
 {
-    // J19 (frmSysSet), J18 (frmNoteSet), J11 (frmSysPicSizeSet): the settings are shown, stored on OK in config.ini and
+    // frmSysSet, frmNoteSet and frmSysPicSizeSet: the settings are shown, stored on OK in config.ini and
     // read back by a fresh TConfigFile as at the next start; cancel stores nothing
     public class SettingsTests
     {

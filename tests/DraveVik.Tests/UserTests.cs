@@ -6,7 +6,7 @@ using Xunit;
 
 namespace DraveVik.Tests
 {
-    // J15-J17, J23: user management, pattern password, change password, about
+    // user management, pattern password, change password, about
     public class UserTests
     {
         public UserTests() { Ui.Reset(); }
