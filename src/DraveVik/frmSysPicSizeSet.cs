@@ -24,7 +24,6 @@ namespace DraveVik
 		private Button btnSave;
 		public frmSysPicSizeSet()
 		{
-			App.Initialization.InitializationGuard.Initialize();
 			config = TConfigFile.Instance;
 			InitializeComponent();
 		}
@@ -123,7 +122,7 @@ namespace DraveVik
 		}
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(System.Type.GetTypeFromHandle(Runtime.Metadata.MetadataHandleResolver.GetTypeHandle(33554448)));
+			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(frmSysPicSizeSet));
 			grpSizeMode = new System.Windows.Forms.GroupBox();
 			rdoCustom = new System.Windows.Forms.RadioButton();
 			rdoDefault = new System.Windows.Forms.RadioButton();
