@@ -133,7 +133,7 @@ namespace DraveVik
 
         public void RunCopyFile()
         {
-            this.CopyFile(this.SrcFileName, this.ToFileName, (int)1024, this.progressBar1);
+            this.CopyFile(this.SrcFileName, this.ToFileName, 1024, this.progressBar1);
             Thread.Sleep(0);
             this.threadCopy.Abort();
         }
@@ -146,7 +146,7 @@ namespace DraveVik
 
         public void RunRecoveryFile()
         {
-            this.CopyFile(this.SrcFileName, this.ToFileName, (int)1024, this.progressBar2);
+            this.CopyFile(this.SrcFileName, this.ToFileName, 1024, this.progressBar2);
             Thread.Sleep(0);
             this.threadCopy.Abort();
         }
