@@ -193,7 +193,7 @@ namespace DraveVik
             }
         }
 
-        private void txtBackupFile_Click(object sender, System.EventArgs e)
+        private void btnRecoveryBrowse_Click(object sender, System.EventArgs e)
         {
             String type = Lang.getCN(Lang.data_00076);
             ArrayList files = TDialog.ShowOpenFileDialogs(Lang.getCN(Lang.data_00104), type, false);
@@ -497,7 +497,7 @@ namespace DraveVik
             this.btnRecoveryBrowse.TabIndex = 2;
             this.btnRecoveryBrowse.Text = StringTable.StringTable.GetMessage(1864);
             this.btnRecoveryBrowse.UseVisualStyleBackColor = true;
-            this.btnRecoveryBrowse.Click += new EventHandler(this.txtBackupFile_Click);
+            this.btnRecoveryBrowse.Click += new EventHandler(this.btnRecoveryBrowse_Click);
             // 
             // txtRecoveFile
             // 
