@@ -1,14 +1,12 @@
 using System;
 using System.Drawing;
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace DraveVik
 {
     public partial class frmManageNavAdd : Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.Components = new System.ComponentModel.Container();

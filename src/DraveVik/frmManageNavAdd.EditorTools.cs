@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
@@ -16,7 +15,6 @@ namespace DraveVik
     public partial class frmManageNavAdd : Form
     {
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void HighlightNextMatch(object c, EventArgs e)
         {
             try
@@ -44,14 +42,12 @@ namespace DraveVik
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void ResetSearchPosition(object c, EventArgs e)
         {
             //重头查找
             LastSelectedIndex = 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void MarkDirtyAndCloseOnSave(object c, EventArgs e)
         {
 
@@ -60,7 +56,6 @@ namespace DraveVik
             IsTextChanged = true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void MarkDirtyAndCloseOnSaveAlt(object c, EventArgs e)
         {
 
@@ -69,7 +64,6 @@ namespace DraveVik
             IsTextChanged = true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void MarkDirtyOnEdit(object c, EventArgs e)
         {
 
@@ -78,7 +72,6 @@ namespace DraveVik
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void MarkDirtyOnInput(object c, EventArgs e)
         {
 
@@ -87,7 +80,6 @@ namespace DraveVik
         }
 
         //关闭
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void ConfirmSaveOnClosing(object c, FormClosingEventArgs e)
         {
             if (IsInitialized)
@@ -266,7 +258,6 @@ namespace DraveVik
         }
 
         //记事时间
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void InsertDateTime(object c,EventArgs e)
         {
             try
@@ -286,7 +277,6 @@ namespace DraveVik
         }
 
         //editText查找
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void HighlightNextFindMatch(object c, EventArgs e)
         {
             try
@@ -313,12 +303,10 @@ namespace DraveVik
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void OnSplitterMoved(object c, SplitterEventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void ToggleSidePanel2(object c, EventArgs e)
         {
             if (this.WindowState == FormWindowState.Maximized)
@@ -347,7 +335,6 @@ namespace DraveVik
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void SelectChapterFromList(object c, MouseEventArgs e)
         {
             try
@@ -378,7 +365,6 @@ namespace DraveVik
         }
 
         //插入时间
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void InsertTimestampBookmark(object c, EventArgs e)
         {
             try
@@ -408,7 +394,6 @@ namespace DraveVik
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void SelectBookmarkFromList(object c, MouseEventArgs e)
         {
             try
@@ -439,7 +424,6 @@ namespace DraveVik
         }
 
         //刷新选择栏
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void RefreshBookmarksAndChapters(object c, EventArgs e)
         {
             try
@@ -457,13 +441,11 @@ namespace DraveVik
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void OnEditorPaint(object c, PaintEventArgs e)
         {
         }
 
         //自动行
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void ScrollEditorByVisibleLines(object c, EventArgs e)
         {
             try
@@ -487,7 +469,6 @@ namespace DraveVik
         }
 
         //向上自动行
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void ScrollEditorByPageLines(object c, EventArgs e)
         {
             try
@@ -518,7 +499,6 @@ namespace DraveVik
         }
 
         //滚到下
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void MoveCaretToEnd(object c, EventArgs e)
         {
             this.ContentEditor.Focus();
@@ -528,7 +508,6 @@ namespace DraveVik
         }
 
         //滚到上
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void MoveCaretToStart(object c, EventArgs e)
         {
             this.ContentEditor.Focus();
@@ -537,12 +516,10 @@ namespace DraveVik
             this.ContentEditor.ScrollToCaret();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void OnEditorGotFocus(object c, EventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void ApplyPresetThemeOne(object c, EventArgs e)
         {
             this.ContentEditor.BackColor = ReadPrevButton.BackColor;
@@ -555,7 +532,6 @@ namespace DraveVik
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void ApplyPresetThemeTwo(object c, EventArgs e)
         {
             this.ContentEditor.BackColor = ReadNoteButton.BackColor;
@@ -567,7 +543,6 @@ namespace DraveVik
             ConfigFile.Save();          
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void ApplyPresetThemeThree(object c, EventArgs e)
         {
             this.ContentEditor.BackColor = ReadCopyButton.BackColor;
@@ -579,7 +554,6 @@ namespace DraveVik
             ConfigFile.Save();          
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void ApplyPresetThemeFour(object c, EventArgs e)
         {
             this.ContentEditor.BackColor = ReadBookmarkButton.BackColor;
@@ -591,7 +565,6 @@ namespace DraveVik
             ConfigFile.Save();          
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void ApplyPresetThemeFive(object c, EventArgs e)
         {
             this.ContentEditor.BackColor = ReadWheatButton.BackColor;
@@ -603,7 +576,6 @@ namespace DraveVik
             ConfigFile.Save();          
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void ApplyPresetThemeSix(object c, EventArgs e)
         {
             this.ContentEditor.BackColor = ReadZoomInButton.BackColor;
@@ -616,7 +588,6 @@ namespace DraveVik
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void ApplyPresetThemeSeven(object c, EventArgs e)
         {
             this.ContentEditor.BackColor = ReadNextButton.BackColor;
@@ -628,7 +599,6 @@ namespace DraveVik
             ConfigFile.Save();          
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void ApplyPresetThemeEight(object c, EventArgs e)
         {
             this.ContentEditor.BackColor = ReadSpeakButton.BackColor;
@@ -640,7 +610,6 @@ namespace DraveVik
             ConfigFile.Save();          
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void StopDragOnMouseUp(object c, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
@@ -649,7 +618,6 @@ namespace DraveVik
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void DragControlOnMouseMove(object c, MouseEventArgs e)
         {
             if (this.IsReadOnlyMode)
@@ -662,7 +630,6 @@ namespace DraveVik
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void StartControlDrag(object c, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
@@ -673,7 +640,6 @@ namespace DraveVik
         }
 
         //设置鼠标提示
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void SetToolTipText(object c, EventArgs e)
         {
             this.HintTip.SetToolTip(this.PreviewButton, "清空记事内容");
@@ -681,7 +647,6 @@ namespace DraveVik
 
 
         //设置字体颜色
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void ChooseForeColor(object c, EventArgs e)
         {
             Color col = TDialog.showColorDialog(this.ContentEditor.ForeColor);
@@ -693,7 +658,6 @@ namespace DraveVik
         }
 
         //设置背景色
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void ChooseBackColor2(object c, EventArgs e)
         {
             Color col = TDialog.showColorDialog(this.ContentEditor.BackColor);
@@ -704,13 +668,11 @@ namespace DraveVik
             ConfigFile.Save();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void HideSearchPanel(object c, EventArgs e)
         {
             this.ReadToolPanel.Visible = false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void ToggleSearchPanels(object c, EventArgs e)
         {
             if (this.ReadToolPanel.Visible)
@@ -733,7 +695,6 @@ namespace DraveVik
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void OpenClickedLink(object c, LinkClickedEventArgs e)
         {
             try
@@ -746,7 +707,6 @@ namespace DraveVik
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void ChooseEditorFont(object c, EventArgs e)
         {
             FontDialog f = new FontDialog();
@@ -759,13 +719,11 @@ namespace DraveVik
             this.ContentEditor.Focus();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void HideSecondaryPanel(object c, EventArgs e)
         {
             this.ReadPanel.Visible = false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void StopPanelDragOnMouseUp(object c, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
@@ -774,7 +732,6 @@ namespace DraveVik
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void DragPanelOnMouseMove(object c, MouseEventArgs e)
         {
             if (this.IsReadOnlyMode)
@@ -787,7 +744,6 @@ namespace DraveVik
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void StartPanelDrag(object c, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
@@ -797,7 +753,6 @@ namespace DraveVik
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void ReplaceFindTextInEditor(object c, EventArgs e)
         {
             if (this.SearchBox.Text.Trim() == "")
@@ -813,7 +768,6 @@ namespace DraveVik
         }
 
         //插入表格
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void InsertTableDialog(object c, EventArgs e)
         {
             try
@@ -841,7 +795,6 @@ namespace DraveVik
         }
 
         //加粗
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void ToggleBoldSelection(object c, EventArgs e)
         {
             Font oldFont = (this.ContentEditor.SelectionFont == null) ? this.ContentEditor.Font : this.ContentEditor.SelectionFont;
@@ -853,7 +806,6 @@ namespace DraveVik
             this.ContentEditor.SelectionFont = newFont;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void ToggleItalicSelection(object c, EventArgs e)
         {
             Font oldFont = (this.ContentEditor.SelectionFont == null) ? this.ContentEditor.Font : this.ContentEditor.SelectionFont;

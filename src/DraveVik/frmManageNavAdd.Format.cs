@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using com.PelraVo.Common;
 using DraveVik.Model;
@@ -9,7 +8,6 @@ namespace DraveVik
 {
     public partial class frmManageNavAdd : Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ToggleUnderline(object c, EventArgs e)
         {
             Font SelectionFont = (ContentEditor.SelectionFont == null) ? ContentEditor.Font : ContentEditor.SelectionFont;
@@ -26,7 +24,6 @@ namespace DraveVik
             ContentEditor.Focus();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ToggleStrikeout(object c, EventArgs e)
         {
             Font SelectionFont = (ContentEditor.SelectionFont == null) ? ContentEditor.Font : ContentEditor.SelectionFont;
@@ -43,7 +40,6 @@ namespace DraveVik
             ContentEditor.Focus();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ChooseFont(object sender, EventArgs e)
         {
             //设置字体
@@ -57,7 +53,6 @@ namespace DraveVik
             ContentEditor.Focus();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ChooseTextColor(object sender, EventArgs e)
         {
             //设置字体颜色
@@ -69,7 +64,6 @@ namespace DraveVik
             ContentEditor.Focus();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ChooseBackColor(object sender, EventArgs e)
         {
             ColorDialog aColor = new ColorDialog();
@@ -80,7 +74,6 @@ namespace DraveVik
             ContentEditor.Focus();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ApplyLineSpacing(object sender, EventArgs e)
         {
             int lspace = 0;
@@ -90,7 +83,6 @@ namespace DraveVik
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OpenAlarmInfoSet(object sender, EventArgs e)
         {
             if (MemoGuid == "")
@@ -106,13 +98,11 @@ namespace DraveVik
             f.ShowDialog();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ReleaseOnClose(object sender, FormClosedEventArgs e)
         {
             if (!Modal) Dispose(true); //ShowDialog 的窗体由调用者释放（Mono 的 ShowDialog 遇到已释放的窗体会抛异常）
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdatePanelPosition(object sender, EventArgs e)
         {//窗体大小改变时
             if (this.WindowState == FormWindowState.Maximized)
@@ -143,7 +133,6 @@ namespace DraveVik
         /// 清理所有正在使用的资源。
         /// </summary>
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (Components != null))
