@@ -15,7 +15,7 @@ namespace DraveVik
     public partial class frmManageNavAdd : Form
     {
 
-        void HighlightNextMatch(object c, EventArgs e)
+        void HighlightNextMatch(object sender, EventArgs e)
         {
             try
             {
@@ -42,13 +42,13 @@ namespace DraveVik
             }
         }
 
-        void ResetSearchPosition(object c, EventArgs e)
+        void ResetSearchPosition(object sender, EventArgs e)
         {
             //重头查找
             LastSelectedIndex = 0;
         }
 
-        void MarkDirtyAndCloseOnSave(object c, EventArgs e)
+        void MarkDirtyAndCloseOnSave(object sender, EventArgs e)
         {
 
 
@@ -56,7 +56,7 @@ namespace DraveVik
             IsTextChanged = true;
         }
 
-        void MarkDirtyAndCloseOnSaveAlt(object c, EventArgs e)
+        void MarkDirtyAndCloseOnSaveAlt(object sender, EventArgs e)
         {
 
 
@@ -64,7 +64,7 @@ namespace DraveVik
             IsTextChanged = true;
         }
 
-        void MarkDirtyOnEdit(object c, EventArgs e)
+        void MarkDirtyOnEdit(object sender, EventArgs e)
         {
 
 
@@ -72,7 +72,7 @@ namespace DraveVik
 
         }
 
-        void MarkDirtyOnInput(object c, EventArgs e)
+        void MarkDirtyOnInput(object sender, EventArgs e)
         {
 
 
@@ -80,7 +80,7 @@ namespace DraveVik
         }
 
         //关闭
-        void ConfirmSaveOnClosing(object c, FormClosingEventArgs e)
+        void ConfirmSaveOnClosing(object sender, FormClosingEventArgs e)
         {
             if (IsInitialized)
             {
@@ -258,7 +258,7 @@ namespace DraveVik
         }
 
         //记事时间
-        void InsertDateTime(object c,EventArgs e)
+        void InsertDateTime(object sender, EventArgs e)
         {
             try
             {
@@ -277,7 +277,7 @@ namespace DraveVik
         }
 
         //editText查找
-        void HighlightNextFindMatch(object c, EventArgs e)
+        void HighlightNextFindMatch(object sender, EventArgs e)
         {
             try
             {
@@ -303,11 +303,11 @@ namespace DraveVik
             }
         }
 
-        void OnSplitterMoved(object c, SplitterEventArgs e)
+        void OnSplitterMoved(object sender, SplitterEventArgs e)
         {
         }
 
-        void ToggleSidePanel2(object c, EventArgs e)
+        void ToggleSidePanel2(object sender, EventArgs e)
         {
             if (this.WindowState == FormWindowState.Maximized)
             {
@@ -335,7 +335,7 @@ namespace DraveVik
             }
         }
 
-        void SelectChapterFromList(object c, MouseEventArgs e)
+        void SelectChapterFromList(object sender, MouseEventArgs e)
         {
             try
             {
@@ -365,7 +365,7 @@ namespace DraveVik
         }
 
         //插入时间
-        void InsertTimestampBookmark(object c, EventArgs e)
+        void InsertTimestampBookmark(object sender, EventArgs e)
         {
             try
             {
@@ -394,7 +394,7 @@ namespace DraveVik
             }
         }
 
-        void SelectBookmarkFromList(object c, MouseEventArgs e)
+        void SelectBookmarkFromList(object sender, MouseEventArgs e)
         {
             try
             {
@@ -424,7 +424,7 @@ namespace DraveVik
         }
 
         //刷新选择栏
-        void RefreshBookmarksAndChapters(object c, EventArgs e)
+        void RefreshBookmarksAndChapters(object sender, EventArgs e)
         {
             try
             {
@@ -441,12 +441,12 @@ namespace DraveVik
             }
         }
 
-        void OnEditorPaint(object c, PaintEventArgs e)
+        void OnEditorPaint(object sender, PaintEventArgs e)
         {
         }
 
         //自动行
-        void ScrollEditorByVisibleLines(object c, EventArgs e)
+        void ScrollEditorByVisibleLines(object sender, EventArgs e)
         {
             try
             {
@@ -469,7 +469,7 @@ namespace DraveVik
         }
 
         //向上自动行
-        void ScrollEditorByPageLines(object c, EventArgs e)
+        void ScrollEditorByPageLines(object sender, EventArgs e)
         {
             try
             {
@@ -499,7 +499,7 @@ namespace DraveVik
         }
 
         //滚到下
-        void MoveCaretToEnd(object c, EventArgs e)
+        void MoveCaretToEnd(object sender, EventArgs e)
         {
             this.ContentEditor.Focus();
             this.ContentEditor.Select(this.ContentEditor.TextLength, 0);
@@ -508,7 +508,7 @@ namespace DraveVik
         }
 
         //滚到上
-        void MoveCaretToStart(object c, EventArgs e)
+        void MoveCaretToStart(object sender, EventArgs e)
         {
             this.ContentEditor.Focus();
             this.ContentEditor.Select(0, 0);
@@ -516,11 +516,11 @@ namespace DraveVik
             this.ContentEditor.ScrollToCaret();
         }
 
-        void OnEditorGotFocus(object c, EventArgs e)
+        void OnEditorGotFocus(object sender, EventArgs e)
         {
         }
 
-        void ApplyPresetThemeOne(object c, EventArgs e)
+        void ApplyPresetThemeOne(object sender, EventArgs e)
         {
             this.ContentEditor.BackColor = ReadPrevButton.BackColor;
             this.ContentEditor.ForeColor = ReadPrevButton.ForeColor;
@@ -532,7 +532,7 @@ namespace DraveVik
 
         }
 
-        void ApplyPresetThemeTwo(object c, EventArgs e)
+        void ApplyPresetThemeTwo(object sender, EventArgs e)
         {
             this.ContentEditor.BackColor = ReadNoteButton.BackColor;
             this.ContentEditor.ForeColor = ReadNoteButton.ForeColor;
@@ -543,7 +543,7 @@ namespace DraveVik
             ConfigFile.Save();          
         }
 
-        void ApplyPresetThemeThree(object c, EventArgs e)
+        void ApplyPresetThemeThree(object sender, EventArgs e)
         {
             this.ContentEditor.BackColor = ReadCopyButton.BackColor;
             this.ContentEditor.ForeColor = ReadCopyButton.ForeColor;
@@ -554,7 +554,7 @@ namespace DraveVik
             ConfigFile.Save();          
         }
 
-        void ApplyPresetThemeFour(object c, EventArgs e)
+        void ApplyPresetThemeFour(object sender, EventArgs e)
         {
             this.ContentEditor.BackColor = ReadBookmarkButton.BackColor;
             this.ContentEditor.ForeColor = ReadBookmarkButton.ForeColor;
@@ -565,7 +565,7 @@ namespace DraveVik
             ConfigFile.Save();          
         }
 
-        void ApplyPresetThemeFive(object c, EventArgs e)
+        void ApplyPresetThemeFive(object sender, EventArgs e)
         {
             this.ContentEditor.BackColor = ReadWheatButton.BackColor;
             this.ContentEditor.ForeColor = ReadWheatButton.ForeColor;
@@ -576,7 +576,7 @@ namespace DraveVik
             ConfigFile.Save();          
         }
 
-        void ApplyPresetThemeSix(object c, EventArgs e)
+        void ApplyPresetThemeSix(object sender, EventArgs e)
         {
             this.ContentEditor.BackColor = ReadZoomInButton.BackColor;
             this.ContentEditor.ForeColor = ReadZoomInButton.ForeColor;
@@ -588,7 +588,7 @@ namespace DraveVik
         }
 
 
-        void ApplyPresetThemeSeven(object c, EventArgs e)
+        void ApplyPresetThemeSeven(object sender, EventArgs e)
         {
             this.ContentEditor.BackColor = ReadNextButton.BackColor;
             this.ContentEditor.ForeColor = ReadNextButton.ForeColor;
@@ -599,7 +599,7 @@ namespace DraveVik
             ConfigFile.Save();          
         }
 
-        void ApplyPresetThemeEight(object c, EventArgs e)
+        void ApplyPresetThemeEight(object sender, EventArgs e)
         {
             this.ContentEditor.BackColor = ReadSpeakButton.BackColor;
             this.ContentEditor.ForeColor = ReadSpeakButton.ForeColor;
@@ -610,7 +610,7 @@ namespace DraveVik
             ConfigFile.Save();          
         }
 
-        void StopDragOnMouseUp(object c, MouseEventArgs e)
+        void StopDragOnMouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -618,19 +618,19 @@ namespace DraveVik
             }
         }
 
-        void DragControlOnMouseMove(object c, MouseEventArgs e)
+        void DragControlOnMouseMove(object sender, MouseEventArgs e)
         {
             if (this.IsReadOnlyMode)
             {
                 int dx = e.X - this.DragStartPoint.X;
                 int dy = e.Y - this.DragStartPoint.Y;
 
-                Control ctrl = (Control)c;
+                Control ctrl = (Control)sender;
                 ctrl.Location = new Point(ctrl.Location.X + dx, ctrl.Location.Y + dy);
             }
         }
 
-        void StartControlDrag(object c, MouseEventArgs e)
+        void StartControlDrag(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -640,14 +640,14 @@ namespace DraveVik
         }
 
         //设置鼠标提示
-        void SetToolTipText(object c, EventArgs e)
+        void SetToolTipText(object sender, EventArgs e)
         {
             this.HintTip.SetToolTip(this.PreviewButton, "清空记事内容");
         }
 
 
         //设置字体颜色
-        void ChooseForeColor(object c, EventArgs e)
+        void ChooseForeColor(object sender, EventArgs e)
         {
             Color col = TDialog.showColorDialog(this.ContentEditor.ForeColor);
             this.ContentEditor.ForeColor = col;
@@ -658,7 +658,7 @@ namespace DraveVik
         }
 
         //设置背景色
-        void ChooseBackColor2(object c, EventArgs e)
+        void ChooseBackColor2(object sender, EventArgs e)
         {
             Color col = TDialog.showColorDialog(this.ContentEditor.BackColor);
             this.ContentEditor.BackColor = col;
@@ -668,12 +668,12 @@ namespace DraveVik
             ConfigFile.Save();
         }
 
-        void HideSearchPanel(object c, EventArgs e)
+        void HideSearchPanel(object sender, EventArgs e)
         {
             this.ReadToolPanel.Visible = false;
         }
 
-        void ToggleSearchPanels(object c, EventArgs e)
+        void ToggleSearchPanels(object sender, EventArgs e)
         {
             if (this.ReadToolPanel.Visible)
             {
@@ -695,7 +695,7 @@ namespace DraveVik
 
         }
 
-        void OpenClickedLink(object c, LinkClickedEventArgs e)
+        void OpenClickedLink(object sender, LinkClickedEventArgs e)
         {
             try
             {
@@ -707,7 +707,7 @@ namespace DraveVik
             }
         }
 
-        void ChooseEditorFont(object c, EventArgs e)
+        void ChooseEditorFont(object sender, EventArgs e)
         {
             FontDialog f = new FontDialog();
             Font ofont = this.ContentEditor.Font;
@@ -719,12 +719,12 @@ namespace DraveVik
             this.ContentEditor.Focus();
         }
 
-        void HideSecondaryPanel(object c, EventArgs e)
+        void HideSecondaryPanel(object sender, EventArgs e)
         {
             this.ReadPanel.Visible = false;
         }
 
-        void StopPanelDragOnMouseUp(object c, MouseEventArgs e)
+        void StopPanelDragOnMouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -732,19 +732,19 @@ namespace DraveVik
             }
         }
 
-        void DragPanelOnMouseMove(object c, MouseEventArgs e)
+        void DragPanelOnMouseMove(object sender, MouseEventArgs e)
         {
             if (this.IsReadOnlyMode)
             {
                 int dx = e.X - this.DragStartPoint.X;
                 int dy = e.Y - this.DragStartPoint.Y;
 
-                Control ctrl = (Control)c;
+                Control ctrl = (Control)sender;
                 ctrl.Location = new Point(ctrl.Location.X + dx, ctrl.Location.Y + dy);
             }
         }
 
-        void StartPanelDrag(object c, MouseEventArgs e)
+        void StartPanelDrag(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -753,7 +753,7 @@ namespace DraveVik
             }
         }
 
-        void ReplaceFindTextInEditor(object c, EventArgs e)
+        void ReplaceFindTextInEditor(object sender, EventArgs e)
         {
             if (this.SearchBox.Text.Trim() == "")
             {
@@ -768,7 +768,7 @@ namespace DraveVik
         }
 
         //插入表格
-        void InsertTableDialog(object c, EventArgs e)
+        void InsertTableDialog(object sender, EventArgs e)
         {
             try
             {
@@ -795,7 +795,7 @@ namespace DraveVik
         }
 
         //加粗
-        void ToggleBoldSelection(object c, EventArgs e)
+        void ToggleBoldSelection(object sender, EventArgs e)
         {
             Font oldFont = (this.ContentEditor.SelectionFont == null) ? this.ContentEditor.Font : this.ContentEditor.SelectionFont;
             Font newFont;
@@ -806,7 +806,7 @@ namespace DraveVik
             this.ContentEditor.SelectionFont = newFont;
         }
 
-        void ToggleItalicSelection(object c, EventArgs e)
+        void ToggleItalicSelection(object sender, EventArgs e)
         {
             Font oldFont = (this.ContentEditor.SelectionFont == null) ? this.ContentEditor.Font : this.ContentEditor.SelectionFont;
             Font newFont;

@@ -8,7 +8,7 @@ namespace DraveVik
 {
     public partial class frmManageNavAdd : Form
     {
-        private void ToggleUnderline(object c, EventArgs e)
+        private void ToggleUnderline(object sender, EventArgs e)
         {
             Font SelectionFont = (ContentEditor.SelectionFont == null) ? ContentEditor.Font : ContentEditor.SelectionFont;
             Font newFont;
@@ -24,7 +24,7 @@ namespace DraveVik
             ContentEditor.Focus();
         }
 
-        private void ToggleStrikeout(object c, EventArgs e)
+        private void ToggleStrikeout(object sender, EventArgs e)
         {
             Font SelectionFont = (ContentEditor.SelectionFont == null) ? ContentEditor.Font : ContentEditor.SelectionFont;
             Font newFont;
