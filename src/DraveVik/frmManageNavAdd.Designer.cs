@@ -798,7 +798,7 @@ namespace DraveVik
             this.BoldButton.Name = StringTable.StringTable.GetMessage(8982);
             this.BoldButton.Size = new System.Drawing.Size(23, 22);
             this.BoldButton.Text = StringTable.StringTable.GetMessage(7220);
-            this.BoldButton.Click += new System.EventHandler(this.HandleNoOpOne);
+            this.BoldButton.Click += new System.EventHandler(this.OnBoldToolButtonClick);
             // 
             // ItalicButton
             // 
@@ -808,7 +808,7 @@ namespace DraveVik
             this.ItalicButton.Name = StringTable.StringTable.GetMessage(8998);
             this.ItalicButton.Size = new System.Drawing.Size(23, 22);
             this.ItalicButton.Text = StringTable.StringTable.GetMessage(7270);
-            this.ItalicButton.Click += new System.EventHandler(this.HandleNoOpSix);
+            this.ItalicButton.Click += new System.EventHandler(this.OnItalicToolButtonClick);
             // 
             // UnderlineButton
             // 
@@ -818,7 +818,7 @@ namespace DraveVik
             this.UnderlineButton.Name = StringTable.StringTable.GetMessage(9016);
             this.UnderlineButton.Size = new System.Drawing.Size(23, 22);
             this.UnderlineButton.Text = StringTable.StringTable.GetMessage(7326);
-            this.UnderlineButton.Click += new System.EventHandler(this.HandleNoOpFive);
+            this.UnderlineButton.Click += new System.EventHandler(this.OnUnderlineToolButtonClick);
             // 
             // UndoButton
             // 
@@ -828,7 +828,7 @@ namespace DraveVik
             this.UndoButton.Name = StringTable.StringTable.GetMessage(9034);
             this.UndoButton.Size = new System.Drawing.Size(23, 22);
             this.UndoButton.Text = StringTable.StringTable.GetMessage(7386);
-            this.UndoButton.Click += new System.EventHandler(this.HandleNoOpSeven);
+            this.UndoButton.Click += new System.EventHandler(this.OnStrikeoutToolButtonClick);
             // 
             // ColorButton
             // 
@@ -838,7 +838,7 @@ namespace DraveVik
             this.ColorButton.Name = StringTable.StringTable.GetMessage(9052);
             this.ColorButton.Size = new System.Drawing.Size(23, 22);
             this.ColorButton.Text = StringTable.StringTable.GetMessage(7166);
-            this.ColorButton.Click += new System.EventHandler(this.HandleNoOpFour);
+            this.ColorButton.Click += new System.EventHandler(this.OnFontToolButtonClick);
             // 
             // AlignLeftButton
             // 
@@ -848,7 +848,7 @@ namespace DraveVik
             this.AlignLeftButton.Name = StringTable.StringTable.GetMessage(9068);
             this.AlignLeftButton.Size = new System.Drawing.Size(23, 22);
             this.AlignLeftButton.Text = StringTable.StringTable.GetMessage(9094);
-            this.AlignLeftButton.Click += new System.EventHandler(this.HandleNoOpThree);
+            this.AlignLeftButton.Click += new System.EventHandler(this.OnTextColorToolButtonClick);
             // 
             // FontButton
             // 
@@ -858,7 +858,7 @@ namespace DraveVik
             this.FontButton.Name = StringTable.StringTable.GetMessage(9106);
             this.FontButton.Size = new System.Drawing.Size(23, 22);
             this.FontButton.Text = StringTable.StringTable.GetMessage(9128);
-            this.FontButton.Click += new System.EventHandler(this.HandleNoOpTwo);
+            this.FontButton.Click += new System.EventHandler(this.OnTextBackColorToolButtonClick);
             // 
             // Separator9
             // 

@@ -458,19 +458,19 @@ namespace DraveVik
             ContentEditor.Focus();
         }
 
-        private void HandleNoOpOne(object sender, EventArgs e)
+        private void OnBoldToolButtonClick(object sender, EventArgs e)
         {
         }
 
-        private void HandleNoOpTwo(object sender, EventArgs e)
+        private void OnTextBackColorToolButtonClick(object sender, EventArgs e)
         {
         }
 
-        private void HandleNoOpThree(object sender, EventArgs e)
+        private void OnTextColorToolButtonClick(object sender, EventArgs e)
         {
         }
 
-        private void HandleNoOpFour(object sender, EventArgs e)
+        private void OnFontToolButtonClick(object sender, EventArgs e)
         {
         }
 
@@ -518,15 +518,15 @@ namespace DraveVik
             ContentEditor.Focus();
         }
 
-        private void HandleNoOpFive(object sender, EventArgs e)
+        private void OnUnderlineToolButtonClick(object sender, EventArgs e)
         {
         }
 
-        private void HandleNoOpSix(object sender, EventArgs e)
+        private void OnItalicToolButtonClick(object sender, EventArgs e)
         {
         }
 
-        private void HandleNoOpSeven(object sender, EventArgs e)
+        private void OnStrikeoutToolButtonClick(object sender, EventArgs e)
         {
         }
 
