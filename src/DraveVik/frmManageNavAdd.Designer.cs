@@ -628,7 +628,7 @@ namespace DraveVik
             this.ToolPanel.Name = StringTable.StringTable.GetMessage(8526);
             this.ToolPanel.Size = new System.Drawing.Size(14, 14);
             this.ToolPanel.TabIndex = 5;
-            this.ToolPanel.Click += new System.EventHandler(this.ToggleSidePanel);
+            this.ToolPanel.Click += new System.EventHandler(this.ToggleToolbarPanel);
             // 
             // EditToolStrip
             // 
@@ -1066,7 +1066,7 @@ namespace DraveVik
             this.ImportPanelButton.TabIndex = 8;
             this.ImportPanelButton.Text = StringTable.StringTable.GetMessage(9868);
             this.ImportPanelButton.UseVisualStyleBackColor = true;
-            this.ImportPanelButton.Click += new System.EventHandler(this.ToggleSidePanel);
+            this.ImportPanelButton.Click += new System.EventHandler(this.ToggleToolbarPanel);
             this.ImportPanelButton.MouseHover += new System.EventHandler(this.ShowImportTip);
             // 
             // PreviewButton
@@ -1199,7 +1199,7 @@ namespace DraveVik
             this.OpenButton.Name = StringTable.StringTable.GetMessage(9988);
             this.OpenButton.Size = new System.Drawing.Size(23, 22);
             this.OpenButton.Text = StringTable.StringTable.GetMessage(10024);
-            this.OpenButton.Click += new System.EventHandler(this.ToggleSidePanel2);
+            this.OpenButton.Click += new System.EventHandler(this.ToggleBookmarkChapterPanel);
             // 
             // Separator21
             // 

@@ -307,7 +307,7 @@ namespace DraveVik
         {
         }
 
-        void ToggleSidePanel2(object sender, EventArgs e)
+        void ToggleBookmarkChapterPanel(object sender, EventArgs e)
         {
             if (this.WindowState == FormWindowState.Maximized)
             {

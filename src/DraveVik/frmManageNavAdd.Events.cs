@@ -228,7 +228,7 @@ namespace DraveVik
             }
         }
 
-        private void ToggleSidePanel(object sender, EventArgs e)
+        private void ToggleToolbarPanel(object sender, EventArgs e)
         {
             if (HeaderPanel.Visible)
             {
