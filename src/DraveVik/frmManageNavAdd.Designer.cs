@@ -1999,7 +1999,7 @@ namespace DraveVik
             this.ReadCloseButton.TabIndex = 13;
             this.ReadCloseButton.Text = StringTable.StringTable.GetMessage(13378);
             this.ReadCloseButton.UseVisualStyleBackColor = false;
-            this.ReadCloseButton.Click += new System.EventHandler(this.ChooseBackColor2);
+            this.ReadCloseButton.Click += new System.EventHandler(this.ChooseEditorBackColor);
             // 
             // ReadTocButton
             // 
@@ -2011,7 +2011,7 @@ namespace DraveVik
             this.ReadTocButton.TabIndex = 12;
             this.ReadTocButton.Text = StringTable.StringTable.GetMessage(13402);
             this.ReadTocButton.UseVisualStyleBackColor = false;
-            this.ReadTocButton.Click += new System.EventHandler(this.ChooseForeColor);
+            this.ReadTocButton.Click += new System.EventHandler(this.ChooseEditorForeColor);
             // 
             // ReadSpeakButton
             // 

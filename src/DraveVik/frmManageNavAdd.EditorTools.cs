@@ -647,7 +647,7 @@ namespace DraveVik
 
 
         //设置字体颜色
-        void ChooseForeColor(object sender, EventArgs e)
+        void ChooseEditorForeColor(object sender, EventArgs e)
         {
             Color col = TDialog.showColorDialog(this.ContentEditor.ForeColor);
             this.ContentEditor.ForeColor = col;
@@ -658,7 +658,7 @@ namespace DraveVik
         }
 
         //设置背景色
-        void ChooseBackColor2(object sender, EventArgs e)
+        void ChooseEditorBackColor(object sender, EventArgs e)
         {
             Color col = TDialog.showColorDialog(this.ContentEditor.BackColor);
             this.ContentEditor.BackColor = col;
