@@ -533,7 +533,7 @@ namespace DraveVik
             this.TitleBox.Name = StringTable.StringTable.GetMessage(8276);
             this.TitleBox.Size = new System.Drawing.Size(300, 21);
             this.TitleBox.TabIndex = 1;
-            this.TitleBox.TextChanged += new System.EventHandler(this.MarkDirtyAndCloseOnSave);
+            this.TitleBox.TextChanged += new System.EventHandler(this.MarkTitleChanged);
             // 
             // CategoryLabel
             // 
@@ -556,7 +556,7 @@ namespace DraveVik
             this.CategoryBox.Name = StringTable.StringTable.GetMessage(8330);
             this.CategoryBox.Size = new System.Drawing.Size(185, 20);
             this.CategoryBox.TabIndex = 2;
-            this.CategoryBox.SelectedIndexChanged += new System.EventHandler(this.MarkDirtyAndCloseOnSaveAlt);
+            this.CategoryBox.SelectedIndexChanged += new System.EventHandler(this.MarkCategorySelected);
             this.CategoryBox.TextChanged += new System.EventHandler(this.MarkDirtyOnEdit);
             // 
             // TextModeCheck

@@ -48,7 +48,7 @@ namespace DraveVik
             LastSelectedIndex = 0;
         }
 
-        void MarkDirtyAndCloseOnSave(object sender, EventArgs e)
+        void MarkTitleChanged(object sender, EventArgs e)
         {
 
 
@@ -56,7 +56,7 @@ namespace DraveVik
             IsTextChanged = true;
         }
 
-        void MarkDirtyAndCloseOnSaveAlt(object sender, EventArgs e)
+        void MarkCategorySelected(object sender, EventArgs e)
         {
 
 
