@@ -2125,7 +2125,7 @@ namespace DraveVik
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConfirmSaveOnClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ReleaseOnClose);
             this.Load += new System.EventHandler(this.OnFormLoad);
-            this.ResizeEnd += new System.EventHandler(this.OnEditorGotFocus);
+            this.ResizeEnd += new System.EventHandler(this.OnFormResizeEnd);
             this.Resize += new System.EventHandler(this.UpdatePanelPosition);
             this.EditorContextMenu.ResumeLayout(false);
             this.TagPanel.ResumeLayout(false);

@@ -516,7 +516,7 @@ namespace DraveVik
             this.ContentEditor.ScrollToCaret();
         }
 
-        void OnEditorGotFocus(object sender, EventArgs e)
+        void OnFormResizeEnd(object sender, EventArgs e)
         {
         }
 
