@@ -614,13 +614,13 @@ namespace DraveVik
         {
             if (e.Button == MouseButtons.Left)
             {
-                this.IsReadOnlyMode = false;
+                this.IsDragging = false;
             }
         }
 
         void DragControlOnMouseMove(object sender, MouseEventArgs e)
         {
-            if (this.IsReadOnlyMode)
+            if (this.IsDragging)
             {
                 int dx = e.X - this.DragStartPoint.X;
                 int dy = e.Y - this.DragStartPoint.Y;
@@ -634,7 +634,7 @@ namespace DraveVik
         {
             if (e.Button == MouseButtons.Left)
             {
-                this.IsReadOnlyMode = true;
+                this.IsDragging = true;
                 this.DragStartPoint = new Point(e.X, e.Y);
             }
         }
@@ -728,13 +728,13 @@ namespace DraveVik
         {
             if (e.Button == MouseButtons.Left)
             {
-                this.IsReadOnlyMode = false;
+                this.IsDragging = false;
             }
         }
 
         void DragPanelOnMouseMove(object sender, MouseEventArgs e)
         {
-            if (this.IsReadOnlyMode)
+            if (this.IsDragging)
             {
                 int dx = e.X - this.DragStartPoint.X;
                 int dy = e.Y - this.DragStartPoint.Y;
@@ -748,7 +748,7 @@ namespace DraveVik
         {
             if (e.Button == MouseButtons.Left)
             {
-                this.IsReadOnlyMode = true;
+                this.IsDragging = true;
                 this.DragStartPoint = new Point(e.X, e.Y);
             }
         }

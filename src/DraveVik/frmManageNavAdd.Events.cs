@@ -271,14 +271,14 @@ namespace DraveVik
         {
             if (e.Button == MouseButtons.Left)
             {
-                IsReadOnlyMode = true;
+                IsDragging = true;
                 DragStartPoint = new Point(e.X, e.Y);
             }
         }
 
         private void OnPanelMouseMove(object sender, MouseEventArgs e)
         {
-            if (IsReadOnlyMode)
+            if (IsDragging)
             {
                 int moveX = e.X - DragStartPoint.X;
                 int moveY = e.Y - DragStartPoint.Y;
@@ -291,7 +291,7 @@ namespace DraveVik
         {
             if (e.Button == MouseButtons.Left)
             {
-                IsReadOnlyMode = false;
+                IsDragging = false;
             }
         }
 
@@ -299,13 +299,13 @@ namespace DraveVik
         {
             if (e.Button == MouseButtons.Left)
             {
-                IsReadOnlyMode = false;
+                IsDragging = false;
             }
         }
 
         private void OnFormMouseMove(object sender, MouseEventArgs e)
         {
-            if (IsReadOnlyMode)
+            if (IsDragging)
             {
                 int moveX = e.X - DragStartPoint.X;
                 int moveY = e.Y - DragStartPoint.Y;
@@ -317,7 +317,7 @@ namespace DraveVik
         {
             if (e.Button == MouseButtons.Left)
             {
-                IsReadOnlyMode = true;
+                IsDragging = true;
                 DragStartPoint = new Point(e.X, e.Y);
             }
         }
@@ -326,13 +326,13 @@ namespace DraveVik
         {
             if (e.Button == MouseButtons.Left)
             {
-                IsReadOnlyMode = false;
+                IsDragging = false;
             }
         }
 
         private void OnControlMouseMove(object sender, MouseEventArgs e)
         {
-            if (IsReadOnlyMode)
+            if (IsDragging)
             {
                 int moveX = e.X - DragStartPoint.X;
                 int moveY = e.Y - DragStartPoint.Y;
@@ -345,7 +345,7 @@ namespace DraveVik
         {
             if (e.Button == MouseButtons.Left)
             {
-                IsReadOnlyMode = true;
+                IsDragging = true;
                 DragStartPoint = new Point(e.X, e.Y);
             }
         }

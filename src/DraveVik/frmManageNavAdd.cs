@@ -70,7 +70,7 @@ namespace DraveVik
 
         private Point DragStartPoint;
 
-        private bool IsReadOnlyMode = false;
+        private bool IsDragging = false;
 
         private int LastSelectedIndex = 0;
 
