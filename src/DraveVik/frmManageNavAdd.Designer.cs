@@ -302,7 +302,7 @@ namespace DraveVik
             this.CutMenuItem.Name = StringTable.StringTable.GetMessage(6622);
             this.CutMenuItem.Size = new System.Drawing.Size(124, 22);
             this.CutMenuItem.Text = StringTable.StringTable.GetMessage(2660);
-            this.CutMenuItem.Click += new System.EventHandler(this.OnEditCommandClick);
+            this.CutMenuItem.Click += new System.EventHandler(this.SelectAllText);
             // 
             // CopyMenuItem
             // 
@@ -738,7 +738,7 @@ namespace DraveVik
             this.FindButton.Name = StringTable.StringTable.GetMessage(8766);
             this.FindButton.Size = new System.Drawing.Size(23, 22);
             this.FindButton.Text = StringTable.StringTable.GetMessage(2660);
-            this.FindButton.Click += new System.EventHandler(this.OnEditCommandClick);
+            this.FindButton.Click += new System.EventHandler(this.SelectAllText);
             // 
             // ReplaceButton
             // 
@@ -1264,7 +1264,7 @@ namespace DraveVik
             this.TableButton.Name = StringTable.StringTable.GetMessage(10312);
             this.TableButton.Size = new System.Drawing.Size(23, 22);
             this.TableButton.Text = StringTable.StringTable.GetMessage(2660);
-            this.TableButton.Click += new System.EventHandler(this.OnEditCommandClick);
+            this.TableButton.Click += new System.EventHandler(this.SelectAllText);
             // 
             // ChartButton
             // 

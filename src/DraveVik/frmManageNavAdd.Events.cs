@@ -410,7 +410,7 @@ namespace DraveVik
         }
 
         //全选
-        void OnEditCommandClick(object sender, EventArgs e)
+        void SelectAllText(object sender, EventArgs e)
         {
             ContentEditor.SelectAll();
             ContentEditor.Focus();

@@ -150,7 +150,7 @@ namespace DraveVik.Tests
             frmManageNavAdd f = Open("", true);
             RichTextBox e = Editor(f);
             e.Text = "alpha beta";
-            Ui.Click(f, "OnEditCommandClick");
+            Ui.Click(f, "SelectAllText");
             Assert.Equal(e.TextLength, e.SelectionLength);
             e.Select(0, 5);
             foreach (string h in new[] { "ToggleBoldSelection", "ToggleItalicSelection", "ToggleUnderline" }) Ui.Click(f, h);
