@@ -938,7 +938,7 @@ namespace DraveVik
             this.ExportButton.Name = StringTable.StringTable.GetMessage(9360);
             this.ExportButton.Size = new System.Drawing.Size(23, 22);
             this.ExportButton.Text = StringTable.StringTable.GetMessage(9380);
-            this.ExportButton.Click += new System.EventHandler(this.OnExportButtonClick);
+            this.ExportButton.Click += new System.EventHandler(this.OpenPictureSizeSet);
             // 
             // FindPrevButton
             // 
@@ -1503,7 +1503,7 @@ namespace DraveVik
             this.LockButton.Name = StringTable.StringTable.GetMessage(11534);
             this.LockButton.Size = new System.Drawing.Size(23, 22);
             this.LockButton.Text = StringTable.StringTable.GetMessage(9380);
-            this.LockButton.Click += new System.EventHandler(this.OnExportButtonClick);
+            this.LockButton.Click += new System.EventHandler(this.OpenPictureSizeSet);
             // 
             // TagButton
             // 

@@ -530,7 +530,7 @@ namespace DraveVik
         {
         }
 
-        private void OnExportButtonClick(object sender, EventArgs e)
+        private void OpenPictureSizeSet(object sender, EventArgs e)
         {
             new frmSysPicSizeSet {ShowInTaskbar = true}.ShowDialog();
         }
