@@ -155,8 +155,7 @@ namespace DraveVik
                                     }
                                 }
                             }
-                            byte[] byBuffer = ms.ToArray();
-                            memo.memocontent = byBuffer;
+                            memo.memocontent = ms.ToArray();
                         }//end using (MemoryStream ms = new MemoryStream())
                         memo.memodate = TDate.getNowDate();
                         memo.memoTitle = TUtil.ReplaceSQLSpecialChar(this.TitleBox.Text.Trim());
@@ -710,8 +709,7 @@ namespace DraveVik
         void ChooseEditorFont(object sender, EventArgs e)
         {
             FontDialog f = new FontDialog();
-            Font ofont = this.ContentEditor.Font;
-            f.Font = ofont;
+            f.Font = this.ContentEditor.Font;
             if (f.ShowDialog() == DialogResult.OK)
             {
                 this.ContentEditor.Font = f.Font;

@@ -97,8 +97,7 @@ namespace DraveVik
                         }
                     }
 
-                    byte[] arrayBytes = ms.ToArray();
-                    memo1.memocontent = arrayBytes;
+                    memo1.memocontent = ms.ToArray();
                 }
 
                 if (NoteCheck.Checked)
