@@ -303,20 +303,20 @@ namespace DraveVik
             if (SearchPosition < len)
             {
                 SearchPosition = rtb.Find(SearchText, SearchPosition, RichTextBoxFinds.None);
-                int tmp = rtb.SelectionStart + SearchText.Length;
+                int nextPosition = rtb.SelectionStart + SearchText.Length;
 
                 if (SearchPosition < 0 || SearchPosition > len)
                 {
                     if (WrapSearch == 0)
                     {
                         ShowSearchStatus(SearchText);
-                        SearchPosition = tmp;
+                        SearchPosition = nextPosition;
                         MatchCount = 0;
                     }
                     else
                     {
                         ShowSearchStatus(SearchText);
-                        SearchPosition = tmp;
+                        SearchPosition = nextPosition;
                         MatchCount = 0;
                     }
                 }
@@ -325,14 +325,14 @@ namespace DraveVik
                     if (SearchPosition == len || SearchPosition < 0)
                     {
                         ShowSearchStatus(SearchText);
-                        SearchPosition = tmp;
+                        SearchPosition = nextPosition;
                         MatchCount = 0;
                     }
                     else
                     {
                         MatchCount++;
 
-                        SearchPosition = tmp;
+                        SearchPosition = nextPosition;
                         rtb.Focus();
                     }
                 }
@@ -341,17 +341,17 @@ namespace DraveVik
             {
                 if (SearchPosition == len || SearchPosition < 0)
                 {
-                    int tmp = rtb.SelectionStart + SearchText.Length;
+                    int nextPosition = rtb.SelectionStart + SearchText.Length;
 
                     ShowSearchStatus(SearchText);
-                    SearchPosition = tmp;
+                    SearchPosition = nextPosition;
                     MatchCount = 0;
                 }
                 else
                 {
-                    int tmp = rtb.SelectionStart + SearchText.Length;
+                    int nextPosition = rtb.SelectionStart + SearchText.Length;
                     ShowSearchStatus(SearchText);
-                    SearchPosition = tmp;
+                    SearchPosition = nextPosition;
                     MatchCount = 0;
                 }
             }
@@ -364,20 +364,20 @@ namespace DraveVik
             if (SearchPosition < len)
             {
                 SearchPosition = rtb.Find(SearchText, SearchPosition, RichTextBoxFinds.MatchCase);
-                int tmp = rtb.SelectionStart + SearchText.Length;
+                int nextPosition = rtb.SelectionStart + SearchText.Length;
 
                 if (SearchPosition < 0 || SearchPosition > len)
                 {
                     if (WrapSearch == 0)
                     {
                         ShowSearchStatus(SearchText);
-                        SearchPosition = tmp;
+                        SearchPosition = nextPosition;
                         MatchCount = 0;
                     }
                     else
                     {
                         ShowSearchStatus(SearchText);
-                        SearchPosition = tmp;
+                        SearchPosition = nextPosition;
                         MatchCount = 0;
                     }
                 }
@@ -386,14 +386,14 @@ namespace DraveVik
                     if (SearchPosition == len || SearchPosition < 0)
                     {
                         ShowSearchStatus(SearchText);
-                        SearchPosition = tmp;
+                        SearchPosition = nextPosition;
                         MatchCount = 0;
                     }
                     else
                     {
                         MatchCount++;
 
-                        SearchPosition = tmp;
+                        SearchPosition = nextPosition;
                         rtb.Focus();
                     }
                 }
@@ -402,17 +402,17 @@ namespace DraveVik
             {
                 if (SearchPosition == len || SearchPosition < 0)
                 {
-                    int tmp = rtb.SelectionStart + SearchText.Length;
+                    int nextPosition = rtb.SelectionStart + SearchText.Length;
 
                     ShowSearchStatus(SearchText);
-                    SearchPosition = tmp;
+                    SearchPosition = nextPosition;
                     MatchCount = 0;
                 }
                 else
                 {
-                    int tmp = rtb.SelectionStart + SearchText.Length;
+                    int nextPosition = rtb.SelectionStart + SearchText.Length;
                     ShowSearchStatus(SearchText);
-                    SearchPosition = tmp;
+                    SearchPosition = nextPosition;
                     MatchCount = 0;
                 }
             }
