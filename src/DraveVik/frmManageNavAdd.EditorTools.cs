@@ -452,14 +452,14 @@ namespace DraveVik
                 int firstindex = this.ContentEditor.GetCharIndexFromPosition(new System.Drawing.Point(1, 1));
                 int lastIndex = this.ContentEditor.GetCharIndexFromPosition(new System.Drawing.Point(this.ContentEditor.Width - 1, this.ContentEditor.Height - 1));
 
-                int int15Rows = 0;
+                int linesToScroll = 0;
                 if (lastIndex < this.ContentEditor.Text.Length - 1)
                 {
-                    int15Rows = this.ContentEditor.GetLineFromCharIndex(lastIndex) - this.ContentEditor.GetLineFromCharIndex(firstindex);
+                    linesToScroll = this.ContentEditor.GetLineFromCharIndex(lastIndex) - this.ContentEditor.GetLineFromCharIndex(firstindex);
 
                 }
 
-                SendMessage(this.ContentEditor.Handle, 182, 0, int15Rows);
+                SendMessage(this.ContentEditor.Handle, 182, 0, linesToScroll);
             }
             catch (System.Exception ex)
             {
@@ -475,21 +475,21 @@ namespace DraveVik
                 int firstindex = this.ContentEditor.GetCharIndexFromPosition(new System.Drawing.Point(1, 1));
                 int lastIndex = this.ContentEditor.GetCharIndexFromPosition(new System.Drawing.Point(this.ContentEditor.Width - 1, this.ContentEditor.Height - 1));
 
-                int int15Rows = 0;
+                int linesToScroll = 0;
                 if (this.ContentEditor.GetPositionFromCharIndex(lastIndex).Y < this.ContentEditor.Height - this.ContentEditor.SelectionFont.Height)
                 {
                     int jz = this.ContentEditor.Height - this.ContentEditor.GetPositionFromCharIndex(lastIndex).Y;
                     jz = jz / this.ContentEditor.SelectionFont.Height - 1;
-                    int15Rows = this.ContentEditor.GetLineFromCharIndex(firstindex) - this.ContentEditor.GetLineFromCharIndex(lastIndex) - jz;
+                    linesToScroll = this.ContentEditor.GetLineFromCharIndex(firstindex) - this.ContentEditor.GetLineFromCharIndex(lastIndex) - jz;
 
                 }
                 else
                 {
-                    int15Rows = this.ContentEditor.GetLineFromCharIndex(firstindex) - this.ContentEditor.GetLineFromCharIndex(lastIndex);
+                    linesToScroll = this.ContentEditor.GetLineFromCharIndex(firstindex) - this.ContentEditor.GetLineFromCharIndex(lastIndex);
 
                 }
 
-                SendMessage(this.ContentEditor.Handle, 182, 0, int15Rows);
+                SendMessage(this.ContentEditor.Handle, 182, 0, linesToScroll);
             }
             catch (System.Exception ex)
             {

@@ -205,16 +205,16 @@ namespace DraveVik
                     {
                         NoteCheck.Checked = false;
                     }
-                    var buzzArr = CurrentMemo.memocontent;
+                    var contentBytes = CurrentMemo.memocontent;
                     if (CurrentMemo.memoisText == 1)
                     {
                         TextModeCheck.Checked = true;
-                        ContentEditor.Text = Encoding.Default.GetString(buzzArr);
+                        ContentEditor.Text = Encoding.Default.GetString(contentBytes);
                     }
                     else
                     {
                         TextModeCheck.Checked = false;
-                        ContentEditor.Rtf = Encoding.Default.GetString(buzzArr);
+                        ContentEditor.Rtf = Encoding.Default.GetString(contentBytes);
                     }
 
                     StatusMessageLabel.Text = "";
@@ -281,8 +281,8 @@ namespace DraveVik
             {
                 int moveX = e.X - DragStartPoint.X;
                 int moveY = e.Y - DragStartPoint.Y;
-                var tsbtn = (Control)sender;
-                tsbtn.Location = new Point(tsbtn.Location.X + moveX, tsbtn.Location.Y + moveY);
+                var ctrl = (Control)sender;
+                ctrl.Location = new Point(ctrl.Location.X + moveX, ctrl.Location.Y + moveY);
             }
         }
 
@@ -335,8 +335,8 @@ namespace DraveVik
             {
                 int moveX = e.X - DragStartPoint.X;
                 int moveY = e.Y - DragStartPoint.Y;
-                var sbar = (Control)sender;
-                sbar.Location = new Point(sbar.Location.X + moveX, sbar.Location.Y + moveY);
+                var ctrl = (Control)sender;
+                ctrl.Location = new Point(ctrl.Location.X + moveX, ctrl.Location.Y + moveY);
             }
         }
 
