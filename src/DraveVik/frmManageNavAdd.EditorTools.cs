@@ -82,7 +82,7 @@ namespace DraveVik
         //关闭
         void ConfirmSaveOnClosing(object sender, FormClosingEventArgs e)
         {
-            if (IsInitialized)
+            if (IsDeleted)
             {
                 //不做任何处理
                 e.Cancel = false;

@@ -250,7 +250,7 @@ namespace DraveVik
                     {
                         if (MemoGuid != "" && Memo.DeleteByGuid(MemoGuid) > 0)
                         {
-                            IsInitialized = true;
+                            IsDeleted = true;
                             DialogResult = DialogResult.OK;
                         }
                     }

@@ -58,7 +58,7 @@ namespace DraveVik
 
         private bool IsReadMode = false;
 
-        private bool IsInitialized = false;
+        private bool IsDeleted = false;
 
         private RrichTextBoxPrintTool PrintTool = new RrichTextBoxPrintTool();
 
