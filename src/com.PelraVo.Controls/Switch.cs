@@ -99,8 +99,8 @@ namespace com.PelraVo.Controls
                 if (mTexts != null && mTexts.Length == 2)
                 {
                     Rectangle rect = new Rectangle(mChecked ? 0 : k + 2, 0, w - k - 2, h);
-                    StringFormat sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
-                    g.DrawString(mTexts[mChecked ? 0 : 1], Font, mSwitchType == SwitchType.Line ? brush : Brushes.White, rect, sf);
+                    using (StringFormat sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+                        g.DrawString(mTexts[mChecked ? 0 : 1], Font, mSwitchType == SwitchType.Line ? brush : Brushes.White, rect, sf);
                 }
             }
         }

@@ -126,8 +126,8 @@ namespace com.PelraVo.Controls
             timer.AutoReset = true;
             timer.Elapsed += new System.Timers.ElapsedEventHandler(delegate(object src, System.Timers.ElapsedEventArgs evt)
             {
-                timer.Close();
-                timer = null;
+                ((System.Timers.Timer)src).Close();
+                if (timer == src) timer = null;
                 if (IsMove == false) CloseColor();
             });
             timer.Enabled = true;
@@ -143,8 +143,8 @@ namespace com.PelraVo.Controls
                 rgbValue -= (256 - rgbValue);
                 if (rgbValue <= 0)
                 {
-                    timer.Close();
-                    timer = null;
+                    ((System.Timers.Timer)src).Close();
+                    if (timer == src) timer = null;
                     rgbValue = 0;
                 }
                 pictureBox1.BackColor = Color.FromArgb(rgbValue, this.WakedColor.R, this.WakedColor.G, this.WakedColor.B);
@@ -169,8 +169,8 @@ namespace com.PelraVo.Controls
             timer.AutoReset = true;
             timer.Elapsed += new System.Timers.ElapsedEventHandler(delegate(object src, System.Timers.ElapsedEventArgs evt)
             {
-                timer.Close();
-                timer = null;
+                ((System.Timers.Timer)src).Close();
+                if (timer == src) timer = null;
                 if (IsEnterControl == false) CloseColor(); else pictureBox1.BackColor = WakedColor;
             });
             timer.Enabled = true;
@@ -229,7 +229,6 @@ namespace com.PelraVo.Controls
         private void textBox1_MouseWheel(object sender, MouseEventArgs e)
         {
             Render();
-            this.OnMouseWheel(e);
             CloseColor();
         }
         //鼠标在有效区滚动
@@ -265,6 +264,7 @@ namespace com.PelraVo.Controls
             {
                 components.Dispose();
             }
+            if (disposing && timer != null) { timer.Close(); timer = null; }
             base.Dispose(disposing);
         }
         #endregion
