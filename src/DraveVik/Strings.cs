@@ -12,6 +12,7 @@ namespace DraveVik
         internal const string frmManageNavAdd_toolBtnSave_Click_您没有输入任何导航信息_请输入后再保存1 = "您没有输入任何导航信息，请输入后再保存！";
         internal const string frmManageNavAdd_toolBtnSave_Click_当前记录较大_选要以文本方式保存_点是_转换为文本格式_点否_继续当前方式 = "当前记录较大，是否要以文本方式保存？点“是”转换为文本格式，点“否”继续当前方式。";
         internal const string frmManageNavAdd_toolBtnSave_Click_保存成功_保存时间_ = "保存成功！保存时间：";
+        internal const string frmManageNavAdd_toolBtnSave_Click_保存失败_这条笔记已不存在 = "保存失败，这条笔记已不存在。";
         internal const string frmManageNavAdd_toolBtnDelete_Click_确认要删除吗 = "确认要删除吗？";
         internal const string frmManageNavAdd_toolBtnDelete_Click_当前没有记录_不能删除 = "当前没有记录，不能删除！";
         internal const string frmManageNavAdd_toolBtnSave = "保存";

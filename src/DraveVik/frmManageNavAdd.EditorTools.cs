@@ -22,7 +22,7 @@ namespace DraveVik
 
                 if (this.SearchBox.Text.Trim() != "" && this.ContentEditor.Text.Length > 0)
                 {
-                    LastSelectedIndex = this.ContentEditor.Text.IndexOf(this.SearchBox.Text, LastSelectedIndex);
+                    LastSelectedIndex = this.ContentEditor.Text.IndexOf(this.SearchBox.Text, Math.Min(LastSelectedIndex, this.ContentEditor.Text.Length));
 
                     if (LastSelectedIndex == -1)
                     {
@@ -194,6 +194,12 @@ namespace DraveVik
                                         this.DialogResult = DialogResult.OK;
                                     }
                                 }
+                                else
+                                {
+                                    //没有更新到记录（笔记已被删除）：不关闭，以免丢失内容
+                                    TMsgBox.showMsg(Strings.frmManageNavAdd_toolBtnSave_Click_保存失败_这条笔记已不存在);
+                                    e.Cancel = true;
+                                }
 
                                 //修改缓冲区
                                 if (this.CurrentMemo != null)
@@ -282,7 +288,7 @@ namespace DraveVik
             {
                 if (this.ReplaceTextBox.Text.Trim() != "" && this.ContentEditor.Text.Length > 0)
                 {
-                    LastSelectedIndex = this.ContentEditor.Text.IndexOf(this.ReplaceTextBox.Text, LastSelectedIndex);
+                    LastSelectedIndex = this.ContentEditor.Text.IndexOf(this.ReplaceTextBox.Text, Math.Min(LastSelectedIndex, this.ContentEditor.Text.Length));
 
                     if (LastSelectedIndex == -1)
                     {
@@ -714,6 +720,7 @@ namespace DraveVik
             {
                 this.ContentEditor.Font = f.Font;
             }
+            f.Dispose();
             this.ContentEditor.Focus();
         }
 
@@ -785,6 +792,7 @@ namespace DraveVik
                     //表格
                     insertTabler.InsertTable((int)dlg.numericUpDownColumn.Value, (int)dlg.numericUpDownRow.Value, dlg.radioButtonAutoSzie.Checked);
                 }
+                dlg.Dispose();
             }
             catch (System.Exception ex)
             {

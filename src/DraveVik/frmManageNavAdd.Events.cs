@@ -139,6 +139,11 @@ namespace DraveVik
                             ConfirmResult = DialogResult.OK;
                         }
                     }
+                    else
+                    {
+                        TMsgBox.showMsg(Strings.frmManageNavAdd_toolBtnSave_Click_保存失败_这条笔记已不存在);
+                        return;
+                    }
                 }
                 else
                 {
@@ -146,6 +151,7 @@ namespace DraveVik
                     memo1.memoguid = Guid.NewGuid().ToString();
                     if (memo1.Add() > 0)
                     {
+                        MemoGuid = memo1.memoguid;
                         IsNew = false;
                         IsContentChanged = false;
                         if (IsTextChanged)
@@ -566,6 +572,7 @@ namespace DraveVik
                             Size changedSize = TImage.reSetDefineSize(curBitMap.Size, defaultWidth, defaultHeight,
                                 needSetSize);
                             Clipboard.SetImage(new Bitmap(curBitMap, changedSize));
+                            curBitMap.Dispose();
                             //取图片结果进行粘贴
                             DataFormats.Format myFormat = DataFormats.GetFormat(DataFormats.Bitmap);
                             if (ContentEditor.CanPaste(myFormat))
@@ -688,7 +695,7 @@ namespace DraveVik
                                         while (readRow != null)
                                         {
                                             readRow = sr.ReadLine();
-                                            stringBuilder.AppendLine(readRow);
+                                            if (readRow != null) stringBuilder.AppendLine(readRow);
                                             Application.DoEvents();
                                         }
                                         sr.Close();
