@@ -80,10 +80,13 @@ namespace DraveVik
         {
             dtpDate.Format = DateTimePickerFormat.Custom;
             dtpDate.CustomFormat = StringTable.StringTable.GetMessage(1936);
-            ledHour.Value = DateTime.Now.AddMinutes(5).Hour;
-            ledMinute.Value = DateTime.Now.AddMinutes(5).Minute;
+            DateTime alarmDefault = DateTime.Now.AddMinutes(5);
+            dtpDate.Value = alarmDefault;
+            ledHour.Value = alarmDefault.Hour;
+            ledMinute.Value = alarmDefault.Minute;
             cboRepeatType.SelectedIndex = 0;
             cboDay.SelectedIndex = 0;
+            swAlarm_CheckedChanged(swAlarm, EventArgs.Empty);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -318,6 +321,12 @@ namespace DraveVik
                                 if (chkDecember.Checked)
                                 {
                                     months = months + "12-01 " + cboDay.Text;
+                                }
+
+                                if (months == "")
+                                {
+                                    TMsgBox.showMsg("至少选择一个月");
+                                    return;
                                 }
 
                                 memoAlarm.alarmdate = months;
