@@ -764,12 +764,13 @@ namespace DraveVik
 					ShowInTaskbar = true
 				}.ShowDialog() == DialogResult.OK)
 				{
+					Image[] oldImages = { pnlBackground.BackgroundImage, pnlTitle.BackgroundImage, pnlNav.BackgroundImage, statusStrip.BackgroundImage };
 					cmsMain.ThemeColor = Color.FromArgb(int.Parse(config.MainBgColor));
 					cmsTray.ThemeColor = Color.FromArgb(int.Parse(config.MainBgColor));
 					pnlNav.BackColor = Color.FromArgb(int.Parse(config.NavColor));
 					lblTitle.ForeColor = Color.FromArgb(int.Parse(config.TitleForeColor));
 					pnlTitle.BackColor = Color.FromArgb(int.Parse(config.TitleBgColor));
-					statusStrip.BackColor = Color.FromArgb(int.Parse(config.TitleBgColor));
+					statusStrip.BackColor = Color.FromArgb(int.Parse(config.StatusColor));
 					string imagePath = config.BGPath;
 					if (imagePath != "" && System.IO.File.Exists(imagePath))
 					{
@@ -813,6 +814,11 @@ namespace DraveVik
 					{
 						statusStrip.BackgroundImage = null;
 						statusStrip.BackColor = Color.FromArgb(int.Parse(config.StatusColor));
+					}
+					//换下的背景图片：释放，图片文件不再被占用
+					foreach (Image oldImage in oldImages)
+					{
+						if (oldImage != null) oldImage.Dispose();
 					}
 				}
 			}

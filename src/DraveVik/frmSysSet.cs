@@ -140,7 +140,7 @@ namespace DraveVik
         }
         private void btnNavFColor_Click(object sender, EventArgs e)
         {
-            System.Drawing.Color colr = TDialog.showColorDialog(txtTitleForeColor.ForeColor);
+            System.Drawing.Color colr = TDialog.showColorDialog(txtTitleForeColor.BackColor);
             txtTitleForeColor.BackColor = colr;
             txtTitleForeColor.Text = colr.ToArgb().ToString();
         }
