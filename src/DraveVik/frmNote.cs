@@ -85,7 +85,7 @@ namespace DraveVik
             base.WndProc(ref m);
             if (m.Msg == 0x84) // #define WM_NCHITTEST   0x0084   
             {
-                Point p = new Point((int)m.LParam & 0xffff, (int)m.LParam >> 16 & 0xffff);
+                Point p = new Point((short)((int)m.LParam & 0xffff), (short)((int)m.LParam >> 16 & 0xffff));
                 p = this.PointToClient(p);
                 if (p.X <= 5)
                 {
@@ -337,6 +337,7 @@ namespace DraveVik
                 {
                     Memo.DeleteByGuid(mMemo.memoguid);
                 }
+                _isModified = false; //已删除，关闭时不再询问保存
                 this.Close();
 
 
@@ -555,6 +556,7 @@ namespace DraveVik
                 f.SetInfo(this.mMemo);
                 f.setMemoInfo += new frmNoteEdit.setMemo(delegate (Memo m) { this.mMemo = m; this.label1.Text = getLabelText(m.memoTitle, this.label1.Font, this.Width - 25); });
                 f.ShowDialog();
+                f.Dispose();
                 _isModified = true;
             }
             catch (Exception ex)
@@ -632,6 +634,7 @@ namespace DraveVik
                     
 
 
+                    Image[] oldImages = { this.BackgroundImage, this.flowLayoutPanel1.BackgroundImage };
                     string s = m_ConfigFile.NoteBGPath;
                     if (s != "" && File.Exists(s))
                     {
@@ -676,7 +679,13 @@ namespace DraveVik
                         this.flowLayoutPanel1.BackgroundImage = null;
                     }
 
+                    //换下的背景图片：释放，图片文件不再被占用
+                    foreach (Image oldImage in oldImages)
+                    {
+                        if (oldImage != null) oldImage.Dispose();
+                    }
                 }
+                f.Dispose();
             }
             catch (Exception ex)
             {
@@ -955,6 +964,7 @@ namespace DraveVik
             frmAlarmInfoSet fas = new frmAlarmInfoSet();
             fas.ShowInTaskbar = false;
             fas.ShowDialog();
+            fas.Dispose();
         }
 
         protected override void Dispose(bool disposing)

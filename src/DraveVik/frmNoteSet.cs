@@ -107,9 +107,8 @@ namespace DraveVik
 
         private void btnCustomTitleForeColor_Click(object sender, EventArgs e)
         {
-            Color color = TDialog.showColorDialog(txtTitleForeColor.ForeColor);
-            txtTitleForeColor.BackColor = Color.White;
-            txtTitleForeColor.ForeColor = color;
+            Color color = TDialog.showColorDialog(txtTitleForeColor.BackColor);
+            txtTitleForeColor.BackColor = color;
             txtTitleForeColor.Text = color.ToArgb().ToString();
         }
 
