@@ -607,10 +607,12 @@ namespace DraveVik
 
 		private void tsmiAbout_Click(object sender, EventArgs e)
 		{
-			new frmAboutNew
+			frmAboutNew frmAboutNew = new frmAboutNew
 			{
 				ShowInTaskbar = true
-			}.ShowDialog();
+			};
+			frmAboutNew.ShowDialog();
+			frmAboutNew.Dispose();
 		}
 
 		private void pnlTitle_MouseUp(object sender, MouseEventArgs e)
@@ -759,10 +761,11 @@ namespace DraveVik
 		{
 			try
 			{
-				if (new frmSysSet
+				frmSysSet frmSysSet = new frmSysSet
 				{
 					ShowInTaskbar = true
-				}.ShowDialog() == DialogResult.OK)
+				};
+				if (frmSysSet.ShowDialog() == DialogResult.OK)
 				{
 					Image[] oldImages = { pnlBackground.BackgroundImage, pnlTitle.BackgroundImage, pnlNav.BackgroundImage, statusStrip.BackgroundImage };
 					cmsMain.ThemeColor = Color.FromArgb(int.Parse(config.MainBgColor));
@@ -821,6 +824,7 @@ namespace DraveVik
 						if (oldImage != null) oldImage.Dispose();
 					}
 				}
+				frmSysSet.Dispose();
 			}
 			catch (Exception ex)
 			{
@@ -863,6 +867,7 @@ namespace DraveVik
 					frmUserNew.StartPosition = FormStartPosition.CenterScreen;
 					frmUserNew.setInfo(currentUser.username, currentUser.usertype, "");
 					frmUserNew.ShowDialog();
+					frmUserNew.Dispose();
 				}
 				else
 				{
@@ -877,10 +882,12 @@ namespace DraveVik
 
 		private void Backup_Click(object sender, EventArgs e)
 		{
-			new frmBackup
+			frmBackup frmBackup = new frmBackup
 			{
 				ShowInTaskbar = true
-			}.ShowDialog();
+			};
+			frmBackup.ShowDialog();
+			frmBackup.Dispose();
 		}
 
 		private void picSearch_Click(object sender, EventArgs e)
@@ -1239,7 +1246,9 @@ namespace DraveVik
 				frmUserPswSet.SetUserInfo(user);
 				frmUserPswSet.ShowInTaskbar = true;
 				frmUserPswSet.ShowDialog();
+				frmUserPswSet.Dispose();
 			}
+			frmUserLogin.Dispose();
 		}
 
 		private void tsmiChangePassword_Click(object sender, EventArgs e)
@@ -1248,6 +1257,7 @@ namespace DraveVik
 			frmUserPswChange.ShowInTaskbar = true;
 			frmUserPswChange.SetUserInfo(currentUser);
 			frmUserPswChange.ShowDialog();
+			frmUserPswChange.Dispose();
 		}
 
 		protected override void Dispose(bool disposing)

@@ -180,13 +180,14 @@ namespace DraveVik.Tests
         public void EveryMenuAndTrayItemOpensItsWindowAndUserManagementIsForAdministrators()
         {
             frmManageNav f = Main(TUser.UserInfo("admin"));
-            var opened = new List<string>();
-            Ui.OnDialog = d => { lock (opened) opened.Add(d.GetType().Name); d.Close(); };
+            var opened = new List<Form>();
+            Ui.OnDialog = d => { lock (opened) opened.Add(d); d.Close(); };
             string[] items = { "tsmiSettings", "tsmiBackup", "tsmiUserManage", "tsmiChangePassword", "tsmiSetPassword", "tsmiAbout",
                 "traySettings", "trayBackup", "trayUserManage", "trayAbout" };
             foreach (string item in items) Ui.Get<ToolStripMenuItem>(f, item).PerformClick();
             Assert.Equal(new[] { "frmSysSet", "frmBackup", "frmUserNew", "frmUserPswChange", "frmUserLogin", "frmAboutNew",
-                "frmSysSet", "frmBackup", "frmUserNew", "frmAboutNew" }, opened);
+                "frmSysSet", "frmBackup", "frmUserNew", "frmAboutNew" }, opened.Select(d => d.GetType().Name));
+            Assert.All(opened, d => Assert.True(d.IsDisposed, d.GetType().Name + " is not disposed"));
 
             frmManageNav plain = Main(Ui.User("plain", "pw"));
             Ui.Click(plain, "UserManage_Click");
